@@ -281,7 +281,7 @@ namespace Weedheim
                 FileWatcher.WatchRecipeChanges(RecipesFilePath, () => RecipeCustomiser.LoadAllRecipeData(true));
 
                 // patch game
-                harmony = Harmony.CreateAndPatchAll(Assembly.GetExecutingAssembly(), harmonyInstanceId: PluginGUID);
+                harmony.PatchAll(Assembly.GetExecutingAssembly());
 
                 // watch for changes in config file
                 ConfigWatcher();

@@ -447,6 +447,120 @@ namespace Weedheim
             }
         }
 
+        private static void AddBeacon(ref GameObject gameObject, string item, float distance)
+        {
+            Beacon beacon = gameObject.AddComponent<Beacon>();
+            beacon.m_range = distance;
+            Jotunn.Logger.LogDebug(string.Format("Added Beacon to {0} Range: {1}", item, beacon.m_range));
+        }
+
+        private static void UpdateBeacon(ref GameObject gameObject, string item, float distance)
+        {
+            Beacon[] beacons = gameObject.GetComponents<Beacon>();
+
+            if (beacons.Length == 0 && distance > 0f)
+            {
+                AddBeacon(ref gameObject, item, distance);
+            }
+
+            foreach (Beacon beacon in beacons)
+            {
+                if (distance != beacon.m_range)
+                {
+                    Jotunn.Logger.LogDebug(string.Format("UpdateBeacon: GameObject: {0} Old Distance {1}, New Distance {2}", gameObject.name, beacon.m_range, distance));
+
+                    if (distance == 0f)
+                    {
+                        Jotunn.Logger.LogDebug("UpdateBeacon: GameObject: " + gameObject.name + " Destroying Beacon");
+                        UnityEngine.Object.Destroy(beacon);
+                    }
+                    else
+                    {
+                        beacon.m_range = distance;
+                    }
+                }
+            }
+        }
+
+        [HarmonyPatch(typeof(Destructible), "Start")]
+        static class Destructible_StartPatch
+        {
+            static void Postfix(ref Destructible __instance)
+            {
+                if (MainConfig.enableWishbone.Value == true)
+                {
+                    HoverText hoverText = __instance.GetComponent<HoverText>();
+
+                    if (null != hoverText)
+                    {
+                        string text = hoverText.m_text;
+
+                        switch (text)
+                        {
+                            case "$piece_deposit_silvervein":
+                                {
+                                    var gameObject = __instance.gameObject;
+                                    UpdateBeacon(ref gameObject, hoverText.m_text, MainConfig.DetectSilverDistance.Value);
+                                }
+                                break;
+                            case "$piece_mudpile":
+                                {
+                                    var gameObject = __instance.gameObject;
+                                    UpdateBeacon(ref gameObject, hoverText.m_text, MainConfig.DetectMudPileDistance.Value);
+                                }
+                                break;
+
+                            default:
+                                break;
+                        }
+                    }
+                }
+            }
+        }
+
+        [HarmonyPatch(typeof(Humanoid), "Awake")]
+        private static class Humanoid_Awake_Patch
+        {
+            private static void Postfix(ref Humanoid __instance)
+            {
+                if (MainConfig.enableWishbone.Value == true)
+                {
+                    string humanoidName = __instance.m_name;
+
+                    if (humanoidName != null)
+                    {
+                        switch (humanoidName)
+                        {
+                            case "$enemy_deathsquito":
+                                {
+                                    var gameObject = __instance.gameObject;
+                                    UpdateBeacon(ref gameObject, humanoidName, MainConfig.DetectMosquitoDistance.Value);
+                                }
+                                break;
+                            default:
+                                break;
+                        }
+                    }
+                }
+            }
+        }
+
+        [HarmonyPatch(typeof(Piece), "Awake")]
+        private static class Piece_Awake_Patch
+        {
+            private static void Postfix(ref Piece __instance)
+            {
+                if (MainConfig.enableWishbone.Value == true)
+                {
+                    if (__instance.name.ToLower().Contains("_buried"))
+                    {
+                        var gameObject = __instance.gameObject;
+                        UpdateBeacon(ref gameObject, __instance.name, MainConfig.DetectBuriedDistance.Value);
+                    }
+                }
+            }
+        }
+
         private static GameObject stonerPortal = null;
         private static GameObject stonerPortal2 = null;
         private static GameObject crystalWard = null;
