@@ -1,4 +1,7 @@
+using System;
 using System.IO;
+using BepInEx.Configuration;
+using UnityEngine;
 using WeedheimExample;
 using Xunit;
 
@@ -18,6 +21,27 @@ namespace Weedheim.Tests
                 Host = new GameHost(Directory.CreateTempSubdirectory("weedheim-game").FullName);
                 Host.Start();
             }
+        }
+
+        // Sets a setting as a player would, and puts it back when disposed
+        public static IDisposable Set<T>(ConfigEntry<T> entry, T value)
+        {
+            T old = entry.Value;
+            entry.Value = value;
+            return new Restore(() => entry.Value = old);
+        }
+
+        // An instance of a prefab in the world, as the game spawns it
+        public static GameObject Spawn(string prefab, Vector3 position = default)
+        {
+            return UnityEngine.Object.Instantiate(ZNetScene.instance.GetPrefab(prefab), position, Quaternion.identity);
+        }
+
+        private class Restore : IDisposable
+        {
+            private readonly Action action;
+            public Restore(Action action) => this.action = action;
+            public void Dispose() => action();
         }
     }
 
