@@ -37,12 +37,8 @@ namespace WeedheimExample
             EngineHost.RunFrame();
 
             // Valheim: the main menu, then the main scene with the world this player hosts
-            EngineHost.SetActiveScene("start");
             new GameObject("_AudioMan").AddComponent<AudioMan>();
-            GameObject menu = new GameObject("_FejdStartup");
-            menu.AddComponent<FejdStartup>();
-            EngineHost.RunFrame();
-            UnityEngine.Object.Destroy(menu);
+            UnityEngine.Object.Destroy(ShowMainMenu());
 
             EngineHost.SetActiveScene("main");
             new GameObject("_ZNet").AddComponent<ZNet>();
@@ -65,6 +61,16 @@ namespace WeedheimExample
             Game.instance.SpawnPlayer(Vector3.zero);
             EngineHost.RunFrame();
             Read();
+        }
+
+        // Valheim's main menu ("start" scene) for one frame; the caller destroys it
+        public GameObject ShowMainMenu()
+        {
+            EngineHost.SetActiveScene("start");
+            GameObject menu = new GameObject("_FejdStartup");
+            menu.AddComponent<FejdStartup>();
+            EngineHost.RunFrame();
+            return menu;
         }
 
         // One line of input: a key press or a line typed into the console; then one frame

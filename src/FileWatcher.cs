@@ -4,14 +4,18 @@ namespace Weedheim;
 
 internal class FileWatcher
 {
+    private static readonly System.Collections.Generic.List<FileSystemWatcher> watchers = new();
+
     public static void WatchFileChanges(string path, System.Action onChanged)
     {
         FileSystemWatcher vanillaWatcher = new FileSystemWatcher();
+        watchers.Add(vanillaWatcher);
         var vanillaPath = Path.GetDirectoryName(path);
         var vanillaFile = Path.GetFileName(path);
         vanillaWatcher.Path = vanillaPath;
         vanillaWatcher.Filter = vanillaFile;
         vanillaWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite;
+        vanillaWatcher.IncludeSubdirectories = true;
         vanillaWatcher.Changed += (obj, arg) => onChanged?.Invoke();
         vanillaWatcher.Deleted += (obj, arg) => onChanged?.Invoke();
         vanillaWatcher.Created += (obj, arg) => onChanged?.Invoke();

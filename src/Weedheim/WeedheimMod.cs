@@ -861,6 +861,7 @@ namespace Weedheim
             {
                 int index = 0;
 
+                zdolist.Clear();
                 ZDOMan.instance.GetAllZDOsWithPrefabIterative("Loki", zdolist, ref index);
 
                 // Tell requester all the locations Loki is at via generated map pins
@@ -886,9 +887,11 @@ namespace Weedheim
             }
         }
 
+        private FileSystemWatcher fileSystemWatcher;
+
         internal void ConfigWatcher()
         {
-            var fileSystemWatcher = new FileSystemWatcher(Paths.ConfigPath, ConfigFileName);
+            fileSystemWatcher = new FileSystemWatcher(Paths.ConfigPath, ConfigFileName);
             fileSystemWatcher.Changed += ReloadConfigFile;
             fileSystemWatcher.Created += ReloadConfigFile;
             fileSystemWatcher.Renamed += ReloadConfigFile;

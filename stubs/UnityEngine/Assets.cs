@@ -86,7 +86,7 @@ namespace UnityEngine
     {
         public static string ToJson(object obj, bool prettyPrint = false) => obj == null ? "" : JsonSerializer.Serialize(obj, obj.GetType(), Options(prettyPrint));
         public static T FromJson<T>(string json) => (T)FromJson(json, typeof(T));
-        public static object FromJson(string json, Type type) => string.IsNullOrWhiteSpace(json) ? null : JsonSerializer.Deserialize(json, type, Options(false));
+        public static object FromJson(string json, Type type) => string.IsNullOrWhiteSpace(json) ? throw new ArgumentException("JSON parse error: The document is empty.") : JsonSerializer.Deserialize(json, type, Options(false));
         static JsonSerializerOptions Options(bool pretty) => new JsonSerializerOptions { IncludeFields = true, WriteIndented = pretty };
     }
 

@@ -235,7 +235,10 @@ public class GameCamera : MonoBehaviour
     public void Awake()
     {
         instance = this;
-        if (!GetComponent<PostProcessingBehaviour>())
-            gameObject.AddComponent<PostProcessingBehaviour>().profile = ScriptableObject.CreateInstance<PostProcessingProfile>();
+        if (GetComponent<PostProcessingBehaviour>()) return;
+        // the camera's post-processing has its profile before it is enabled, as on the game's camera prefab
+        gameObject.SetActive(false);
+        gameObject.AddComponent<PostProcessingBehaviour>().profile = ScriptableObject.CreateInstance<PostProcessingProfile>();
+        gameObject.SetActive(true);
     }
 }

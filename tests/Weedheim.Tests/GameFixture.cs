@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Weedheim.Tests
 {
-    // The game is started once per run, as the example starts it, in a temporary game folder
+    // The game is started once per run, as the example starts it, in a temporary game folder with a menu logo
     public class GameFixture
     {
         public static GameHost Host { get; private set; }
@@ -18,7 +18,10 @@ namespace Weedheim.Tests
         {
             if (Host == null)
             {
-                Host = new GameHost(Directory.CreateTempSubdirectory("weedheim-game").FullName);
+                string folder = Directory.CreateTempSubdirectory("weedheim-game").FullName;
+                string modFolder = Directory.CreateDirectory(Path.Combine(folder, "BepInEx", "config", "Weedheim")).FullName;
+                File.WriteAllBytes(Path.Combine(modFolder, "weedheim_logo.png"), new byte[] { 0x89, 0x50, 0x4E, 0x47 });
+                Host = new GameHost(folder);
                 Host.Start();
             }
         }

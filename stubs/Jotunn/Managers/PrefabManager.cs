@@ -138,9 +138,9 @@ namespace Jotunn.Managers
         {
             public static T GetPrefab<T>(string name) where T : Object
             {
-                if (typeof(T) == typeof(GameObject))
+                if (typeof(T) == typeof(GameObject) && Instance.GetPrefab(name) is T registered)
                 {
-                    return Instance.GetPrefab(name) as T;
+                    return registered;
                 }
                 foreach (Object candidate in Candidates())
                 {
@@ -176,7 +176,7 @@ namespace Jotunn.Managers
                 {
                     candidates = candidates.Concat(ObjectDB.instance.m_StatusEffects).Concat(ObjectDB.instance.m_recipes).Concat(ObjectDB.instance.m_items);
                 }
-                return candidates;
+                return candidates.Concat(Utils.AssetUtils.LoadedAssets);
             }
         }
     }
