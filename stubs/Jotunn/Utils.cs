@@ -46,9 +46,6 @@ namespace Jotunn.Utils
 
     public static class AssetUtils
     {
-        // The assets of the loaded bundles, which Unity's Resources.FindObjectsOfTypeAll (and so PrefabManager.Cache) finds
-        internal static readonly System.Collections.Generic.List<UnityEngine.Object> LoadedAssets = new System.Collections.Generic.List<UnityEngine.Object>();
-
         public static AssetBundle LoadAssetBundleFromResources(string bundleName, Assembly resourceAssembly)
         {
             string resource = resourceAssembly.GetManifestResourceNames().FirstOrDefault(name => name.EndsWith(bundleName));
@@ -58,9 +55,7 @@ namespace Jotunn.Utils
                 return null;
             }
             using Stream stream = resourceAssembly.GetManifestResourceStream(resource);
-            AssetBundle bundle = AssetBundle.LoadFromStream(stream);
-            LoadedAssets.AddRange(bundle.LoadAllAssets<UnityEngine.Object>());
-            return bundle;
+            return AssetBundle.LoadFromStream(stream);
         }
 
         public static Texture2D LoadTexture(string texturePath, bool relativePath = true)

@@ -129,7 +129,9 @@ namespace UnityEngine
                 string[] tokens = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 try
                 {
-                    bundle.m_assets.Add(tokens[1] == "GameObject" ? ParsePrefab(tokens) : ParseObject(tokens));
+                    Object asset = tokens[1] == "GameObject" ? ParsePrefab(tokens) : ParseObject(tokens);
+                    bundle.m_assets.Add(asset);
+                    if (!(asset is GameObject || asset is ScriptableObject)) Resources.s_objects.Add(asset);
                 }
                 catch (Exception e)
                 {

@@ -32,6 +32,15 @@ namespace UnityEngine
             GameObject.SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.m_components).OfType<T>().Where(c => c).ToArray();
     }
 
+    public static class Resources
+    {
+        internal static readonly List<Object> s_objects = new List<Object>();
+
+        // Every loaded object, assets and inactive ones included
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object =>
+            GameObject.s_all.SelectMany(g => g.m_components.Cast<Object>().Prepend(g)).Concat(s_objects).OfType<T>().Where(o => o).ToArray();
+    }
+
     public sealed class GameObject : Object
     {
         internal static readonly List<GameObject> s_all = new List<GameObject>();
@@ -172,6 +181,7 @@ namespace UnityEngine
         public static ScriptableObject CreateInstance(Type type) => Awake((ScriptableObject)Activator.CreateInstance(type, true));
         internal static ScriptableObject Awake(ScriptableObject so)
         {
+            Resources.s_objects.Add(so);
             EngineHost.Send(so, "Awake");
             EngineHost.Send(so, "OnEnable");
             return so;
@@ -259,6 +269,7 @@ namespace UnityEngine
             if (original is ScriptableObject so)
             {
                 ScriptableObject copy = (ScriptableObject)Activator.CreateInstance(so.GetType(), true);
+                Resources.s_objects.Add(copy);
                 CopyFields(so, copy, map, 0);
                 copy.name = so.name + "(Clone)";
                 return ScriptableObject.Awake(copy);

@@ -111,7 +111,7 @@ namespace Weedheim.Tests
             foreach (string piece in new[] { "Stoner_Portal", "Portal_Doorway", "CrystalWard", "CrystalWard_02" })
             {
                 AudioSource loop = Utils.FindChild(ZNetScene.instance.GetPrefab(piece).transform, "SFX").GetComponent<AudioSource>();
-                Assert.Equal((true, 1f), (loop.loop, loop.volume));
+                Assert.Equal((true, 1f, piece.Contains("Portal") ? "Items_Galdr_Table_Loop" : "Magic_CollectorLoop2"), (loop.loop, loop.volume, loop.clip.name));
             }
             Smelter bong = ZNetScene.instance.GetPrefab("mighty_bong").GetComponent<Smelter>();
             Smelter dancer = ZNetScene.instance.GetPrefab("Astrid_Dancer").GetComponent<Smelter>();

@@ -142,41 +142,7 @@ namespace Jotunn.Managers
                 {
                     return registered;
                 }
-                foreach (Object candidate in Candidates())
-                {
-                    if (!candidate || candidate.name != name)
-                    {
-                        continue;
-                    }
-                    if (candidate is T found)
-                    {
-                        return found;
-                    }
-                    if (candidate is GameObject prefab)
-                    {
-                        T component = prefab.GetComponents<Component>().OfType<T>().FirstOrDefault();
-                        if (component)
-                        {
-                            return component;
-                        }
-                    }
-                }
-                return null;
-            }
-
-            private static IEnumerable<Object> Candidates()
-            {
-                IEnumerable<Object> candidates = ModPrefabs().Cast<Object>()
-                    .Concat(ItemManager.Instance.StatusEffects.Select(s => s.StatusEffect));
-                if (ZNetScene.instance)
-                {
-                    candidates = candidates.Concat(ZNetScene.instance.m_prefabs);
-                }
-                if (ObjectDB.instance)
-                {
-                    candidates = candidates.Concat(ObjectDB.instance.m_StatusEffects).Concat(ObjectDB.instance.m_recipes).Concat(ObjectDB.instance.m_items);
-                }
-                return candidates.Concat(Utils.AssetUtils.LoadedAssets);
+                return Resources.FindObjectsOfTypeAll<T>().FirstOrDefault(o => o.name == name);
             }
         }
     }
