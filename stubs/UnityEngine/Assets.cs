@@ -18,7 +18,6 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
-        Texture2D() { }
         public Texture2D(int width, int height)
         {
             this.width = width;
@@ -43,20 +42,9 @@ namespace UnityEngine
     {
         public readonly Dictionary<string, object> m_properties = new Dictionary<string, object>();
         public readonly HashSet<string> m_keywords = new HashSet<string>();
-        public Material() { }
-        public Material(Material source)
-        {
-            name = source.name;
-            foreach (KeyValuePair<string, object> p in source.m_properties) m_properties[p.Key] = p.Value;
-            m_keywords.UnionWith(source.m_keywords);
-        }
         public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
-        public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
         public void EnableKeyword(string keyword) => m_keywords.Add(keyword);
-        public void DisableKeyword(string keyword) => m_keywords.Remove(keyword);
-        public bool IsKeywordEnabled(string keyword) => m_keywords.Contains(keyword);
         public void SetColor(string name, Color value) => m_properties[name] = value;
-        public Color GetColor(string name) => m_properties.TryGetValue(name, out object v) ? (Color)v : default;
         public void SetTexture(string name, Texture value) => m_properties[name] = value;
         public Texture GetTexture(string name) => m_properties.TryGetValue(name, out object v) ? (Texture)v : null;
     }
@@ -68,7 +56,6 @@ namespace UnityEngine
 
     public class Font : Object
     {
-        public Font() { }
         public Font(string name) => this.name = name;
         public void RequestCharactersInTexture(string characters, int size = 0) { }
         public bool GetCharacterInfo(char ch, out CharacterInfo info, int size = 0)
@@ -96,15 +83,12 @@ namespace UnityEngine
         static readonly HashSet<Assembly> s_scanned = new HashSet<Assembly>();
         readonly List<Object> m_assets = new List<Object>();
 
-        public static AssetBundle LoadFromFile(string path) => File.Exists(path) ? LoadFromMemory(File.ReadAllBytes(path)) : null;
         public static AssetBundle LoadFromStream(Stream stream)
         {
             using StreamReader reader = new StreamReader(stream, Encoding.UTF8, true, 4096, true);
             return Parse(reader.ReadToEnd());
         }
-        public static AssetBundle LoadFromMemory(byte[] binary) => LoadFromStream(new MemoryStream(binary));
 
-        public string[] GetAllAssetNames() => m_assets.Select(a => a.name).ToArray();
         public T LoadAsset<T>(string name) where T : Object =>
             As<T>(m_assets.FirstOrDefault(a => a.name == name) ?? m_assets.FirstOrDefault(a => string.Equals(a.name, name, StringComparison.OrdinalIgnoreCase)));
         public T[] LoadAllAssets<T>() where T : Object => m_assets.Select(As<T>).Where(a => a != null).ToArray();

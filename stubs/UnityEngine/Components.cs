@@ -4,9 +4,7 @@ namespace UnityEngine
     public class Renderer : Component
     {
         Material m_material;
-        public bool enabled { get; set; } = true;
         public Material material { get => m_material ??= new Material(); set => m_material = value; }
-        public Material sharedMaterial { get => material; set => m_material = value; }
     }
 
     public class MeshRenderer : Renderer
@@ -19,21 +17,15 @@ namespace UnityEngine
 
     public class Collider : Component
     {
-        public bool enabled { get; set; } = true;
-        public bool isTrigger { get; set; }
     }
 
     public class BoxCollider : Collider
     {
-        public Vector3 center { get; set; }
-        public Vector3 size { get; set; } = Vector3.one;
     }
 
     public enum AudioRolloffMode
     {
-        Logarithmic,
-        Linear,
-        Custom
+        Logarithmic
     }
 
     public class AudioSource : Behaviour
@@ -58,7 +50,6 @@ namespace UnityEngine
         public AudioRolloffMode rolloffMode { get; set; }
         public bool isPlaying { get; private set; }
         public void Play() => isPlaying = clip != null;
-        public void Stop() => isPlaying = false;
         void OnEnable()
         {
             if (playOnAwake) Play();
@@ -71,13 +62,6 @@ namespace UnityEngine
         public float gravity { get; set; }
         public float rotationAttraction { get; set; }
         public float vectorFieldAttraction { get; set; }
-    }
-
-    public class Light : Behaviour
-    {
-        public Color color { get; set; } = Color.white;
-        public float intensity { get; set; } = 1f;
-        public float range { get; set; } = 10f;
     }
 }
 

@@ -18,7 +18,6 @@ namespace UnityEngine
 
         public static void SetActiveScene(string name) => s_scene = name;
         public static void PressKey(KeyCode key) => s_pressed.Add(key);
-        public static void MarkAsset(GameObject prefab) => prefab.m_asset = true;
 
         public static void RunFrame(float deltaTime = 0.02f)
         {
@@ -140,13 +139,10 @@ namespace UnityEngine
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float time { get; internal set; }
         public static int frameCount { get; internal set; }
-        public static float timeScale { get; set; } = 1f;
     }
 
     public static class Debug
     {
-        public static void Log(object message) => Console.WriteLine("[Info   : Unity] " + message);
-        public static void LogWarning(object message) => Console.WriteLine("[Warning: Unity] " + message);
         public static void LogError(object message) => Console.WriteLine("[Error  : Unity] " + message);
         public static void LogException(Exception exception) => LogError(exception);
     }
@@ -154,9 +150,7 @@ namespace UnityEngine
     public static class Input
     {
         public static bool GetKeyDown(KeyCode key) => EngineHost.s_down.Contains(key);
-        public static bool GetKey(KeyCode key) => EngineHost.s_down.Contains(key);
         public static bool GetKeyDown(string name) => GetKeyDown(KeyFromName(name));
-        public static bool GetKey(string name) => GetKey(KeyFromName(name));
         static KeyCode KeyFromName(string name)
         {
             string n = name.Trim().ToLowerInvariant();
@@ -193,7 +187,6 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name { get; internal set; }
-        public bool IsValid() => !string.IsNullOrEmpty(name);
     }
 
     public static class SceneManager

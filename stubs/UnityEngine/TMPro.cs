@@ -6,7 +6,6 @@ namespace TMPro
     public class TMP_Text : MaskableGraphic
     {
         public string text { get; set; } = "";
-        public float fontSize { get; set; } = 36f;
         public bool richText { get; set; } = true;
         public bool overrideColorTags { get; set; }
     }
@@ -18,6 +17,5 @@ namespace TMPro
     public class TMP_InputField : Selectable
     {
         public string text { get; set; } = "";
-        public TMP_Text textComponent { get; set; }
     }
 }

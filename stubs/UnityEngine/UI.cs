@@ -12,15 +12,12 @@ namespace UnityEngine.Events
     {
         [NonSerialized]
         public List<Delegate> m_calls = new List<Delegate>();
-        public void RemoveAllListeners() => m_calls.Clear();
-        public int GetListenerCount() => m_calls.Count;
     }
 
     [Serializable]
     public class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction call) => m_calls.Add(call);
-        public void RemoveListener(UnityAction call) => m_calls.Remove(call);
         public void Invoke()
         {
             foreach (UnityAction call in m_calls.ToArray()) call();
@@ -31,7 +28,6 @@ namespace UnityEngine.Events
     public class UnityEvent<T0> : UnityEventBase
     {
         public void AddListener(UnityAction<T0> call) => m_calls.Add(call);
-        public void RemoveListener(UnityAction<T0> call) => m_calls.Remove(call);
         public void Invoke(T0 arg0)
         {
             foreach (UnityAction<T0> call in m_calls.ToArray()) call(arg0);
@@ -50,32 +46,19 @@ namespace UnityEngine
 {
     public class RectTransform : Transform
     {
-        public enum Axis
-        {
-            Horizontal,
-            Vertical
-        }
         public Vector2 anchoredPosition { get; set; }
         public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
         public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
-        public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
         public Vector2 sizeDelta { get; set; } = new Vector2(100f, 100f);
-        public void SetSizeWithCurrentAnchors(Axis axis, float size)
-        {
-            Vector2 s = sizeDelta;
-            s[(int)axis] = size;
-            sizeDelta = s;
-        }
     }
 
     public class Canvas : Behaviour
     {
-        public int sortingOrder { get; set; }
     }
 
     public enum TextAnchor
     {
-        UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight
+        MiddleCenter = 4
     }
 }
 
@@ -109,7 +92,6 @@ namespace UnityEngine.UI
     public class Shadow : UIBehaviour
     {
         public Color effectColor { get; set; } = new Color(0f, 0f, 0f, 0.5f);
-        public Vector2 effectDistance { get; set; } = new Vector2(1f, -1f);
     }
 
     public class Outline : Shadow
@@ -120,9 +102,7 @@ namespace UnityEngine.UI
     {
         public enum FitMode
         {
-            Unconstrained,
-            MinSize,
-            PreferredSize
+            PreferredSize = 2
         }
         public FitMode horizontalFit { get; set; }
         public FitMode verticalFit { get; set; }
@@ -130,7 +110,6 @@ namespace UnityEngine.UI
 
     public class Selectable : UIBehaviour
     {
-        public bool interactable { get; set; } = true;
         public Graphic targetGraphic { get; set; }
     }
 
@@ -162,6 +141,5 @@ namespace UnityEngine.UI
                 onValueChanged.Invoke(value);
             }
         }
-        public void SetIsOnWithoutNotify(bool value) => m_IsOn = value;
     }
 }

@@ -389,7 +389,6 @@ public class SEMan
     public void RemoveAllStatusEffects(bool quiet = false) => m_statusEffects.Clear();
     public StatusEffect GetStatusEffect(int nameHash) => m_statusEffects.FirstOrDefault(s => s.NameHash() == nameHash);
     public bool HaveStatusEffect(int nameHash) => GetStatusEffect(nameHash);
-    public bool HaveStatusEffect(string name) => m_statusEffects.Any(s => s.name == name);
 
     public void Update(float dt)
     {

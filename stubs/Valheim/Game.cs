@@ -190,11 +190,9 @@ public static class Utils
 public struct Vector2i : IEquatable<Vector2i>
 {
     public int x, y;
-    public Vector2i(int x, int y) { this.x = x; this.y = y; }
     public bool Equals(Vector2i other) => x == other.x && y == other.y;
     public override bool Equals(object obj) => obj is Vector2i v && Equals(v);
     public override int GetHashCode() => HashCode.Combine(x, y);
-    public override string ToString() => $"({x}, {y})";
 }
 
 public class ZInput

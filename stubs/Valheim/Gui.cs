@@ -80,12 +80,6 @@ public class TextInput : MonoBehaviour
         m_visible = true;
     }
 
-    public void SetText(string text)
-    {
-        m_queuedSign?.SetText(text.Length > m_charLimit ? text.Substring(0, m_charLimit) : text);
-        Hide();
-    }
-
     public void Hide()
     {
         m_visible = false;
@@ -119,7 +113,6 @@ public class InventoryGui : MonoBehaviour
 
     public void Awake() => instance = this;
     public static bool IsVisible() => instance && instance.m_visible;
-    public bool IsContainerOpen() => m_currentContainer;
 
     public void Show(Container container, int activeGroup = 1)
     {
@@ -177,12 +170,12 @@ public class Minimap : MonoBehaviour
 {
     public enum MapMode
     {
-        None, Small, Large
+        Small = 1, Large
     }
 
     public enum PinType
     {
-        Icon0, Icon1, Icon2, Icon3, Death, Bed, Icon4, Shout, None, Boss, Player, RandomEvent, Ping, EventArea
+        Boss = 9
     }
 
     public class PinData

@@ -23,7 +23,6 @@ public class ZNet : MonoBehaviour
     }
 
     public void Update() => m_netTime += Time.deltaTime;
-    public bool IsServer() => true;
     public DateTime GetTime() => new DateTime((long)(m_netTime * TimeSpan.TicksPerSecond));
     public bool LocalPlayerIsAdminOrHost() => m_adminList.Contains(PrivilegeManager.GetNetworkUserId());
 }
@@ -36,7 +35,6 @@ public class ZDO
 
     public void Set(int hash, long value) => m_values[hash] = value;
     public void Set(int hash, int value) => m_values[hash] = value;
-    public void Set(int hash, float value) => m_values[hash] = value;
     public long GetLong(int hash, long defaultValue = 0L) => m_values.TryGetValue(hash, out object v) && v is long l ? l : defaultValue;
     public int GetInt(int hash, int defaultValue = 0) => m_values.TryGetValue(hash, out object v) && v is int i ? i : defaultValue;
     public float GetFloat(int hash, float defaultValue = 0f) => m_values.TryGetValue(hash, out object v) && v is float f ? f : defaultValue;
@@ -119,7 +117,6 @@ public class ZRoutedRpc
         m_id = ZDOMan.instance?.m_sessionID ?? 1L;
     }
 
-    public void Register(string name, Action<long> f) => m_functions[name.GetStableHashCode()] = f;
     public void Register<T>(string name, Action<long, T> f) => m_functions[name.GetStableHashCode()] = f;
     public long GetServerPeerID() => m_id;
     public void InvokeRoutedRPC(string methodName, params object[] parameters) => InvokeRoutedRPC(GetServerPeerID(), methodName, parameters);

@@ -168,7 +168,7 @@ public class Plant : MonoBehaviour
 {
     public enum Status
     {
-        Healthy, NoSun, NotEnoughSpace, WrongBiome, NoAttachPiece, TooHot, TooCold
+        Healthy, NoSun
     }
 
     public string m_name = "Plant";
@@ -217,13 +217,6 @@ public class Bed : MonoBehaviour
     [MethodImpl(MethodImplOptions.NoInlining)]
     public bool CheckFire(Player human) => m_fireNearby || Refuse(human, "$msg_bednofire");
 
-    public bool Interact(Humanoid human, bool repeat, bool alt)
-    {
-        if (repeat || human is not Player player || !CheckExposure(player) || !CheckFire(player) || !CheckEnemies(player) || !CheckWet(player)) return false;
-        player.m_sleeping = true;
-        return true;
-    }
-
     static bool Refuse(Player human, string message)
     {
         human.Message(MessageHud.MessageType.Center, message);
@@ -233,13 +226,10 @@ public class Bed : MonoBehaviour
 
 public interface TextReceiver
 {
-    string GetText();
-    void SetText(string text);
 }
 
 public class TeleportWorld : MonoBehaviour, TextReceiver
 {
-    public string m_tag = "";
     public EffectList m_connected = new EffectList();
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -249,9 +239,6 @@ public class TeleportWorld : MonoBehaviour, TextReceiver
         TextInput.instance.RequestText(this, "$piece_portal_tag", 10);
         return true;
     }
-
-    public string GetText() => m_tag;
-    public void SetText(string text) => m_tag = text;
 }
 
 public class TerrainModifier : MonoBehaviour

@@ -75,11 +75,6 @@ public class ZoneSystem : MonoBehaviour
         m_locations.AddRange(ZNetScene.GameData.LoadAllAssets<GameObject>().Where(p => p.GetComponent<Location>())
             .Select(p => new ZoneLocation { m_prefabName = p.name, m_prefab = new SoftReference<GameObject>(p) }));
     }
-
-    public static Vector2i GetZone(Vector3 point) => new Vector2i(Mathf.FloorToInt((point.x + 32f) / 64f), Mathf.FloorToInt((point.z + 32f) / 64f));
-
-    public void RegisterLocation(ZoneLocation location, Vector3 pos, bool generated) =>
-        m_locationInstances[GetZone(pos)] = new LocationInstance { m_location = location, m_position = pos };
 }
 
 public class Location : MonoBehaviour
@@ -98,7 +93,7 @@ public class Heightmap : MonoBehaviour
     [Flags]
     public enum BiomeArea
     {
-        Edge = 1, Median = 2, Everything = 3
+        Median = 2, Everything = 3
     }
 }
 
@@ -116,7 +111,6 @@ namespace SoftReferenceableAssets
             m_loaded = false;
         }
 
-        public bool IsValid => (UnityEngine.Object)m_asset != null;
         public T Asset => m_loaded ? m_asset : null;
         public void Load() => m_loaded = true;
     }
