@@ -18,26 +18,12 @@ namespace Jotunn.Managers
         public List<CustomVegetation> Vegetations { get; } = new List<CustomVegetation>();
 
         private readonly HashSet<CustomEntity> registered = new HashSet<CustomEntity>();
-        private GameObject container;
         private bool raised;
         internal bool Registered;
 
-        internal GameObject LocationContainer
-        {
-            get
-            {
-                if (!container)
-                {
-                    container = new GameObject("Locations");
-                    container.SetActive(false);
-                }
-                return container;
-            }
-        }
-
         public GameObject CreateLocationContainer(GameObject gameObject)
         {
-            GameObject copy = UnityEngine.Object.Instantiate(gameObject, LocationContainer.transform);
+            GameObject copy = UnityEngine.Object.Instantiate(gameObject, PrefabManager.Instance.PrefabContainer.transform);
             copy.name = gameObject.name;
             return copy;
         }
