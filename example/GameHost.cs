@@ -78,7 +78,10 @@ namespace WeedheimExample
         {
             if (line.StartsWith("key "))
             {
-                EngineHost.PressKey(Enum.Parse<KeyCode>(line.Substring(4).Trim(), true));
+                if (Enum.TryParse(line.Substring(4).Trim(), true, out KeyCode key))
+                {
+                    EngineHost.PressKey(key);
+                }
             }
             else
             {

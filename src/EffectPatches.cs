@@ -49,11 +49,10 @@ internal class EffectPatches
 
                     if (__instance.GetSEMan().HaveStatusEffect("FlyagaricStatusEffect".GetStableHashCode()) || __instance.GetSEMan().HaveStatusEffect("LibertyStatusEffect".GetStableHashCode()))
                     {
-                        if (MainConfig.trippingVFX.Value != MainConfig.Toggle.On)
+                        if (MainConfig.trippingVFX.Value == MainConfig.Toggle.On)
                         {
-                            return;
+                            trip = true;
                         }
-                        trip = true;
                     }
 
                     if (__instance.GetSEMan().HaveStatusEffect("WeedPieStatusEffect".GetStableHashCode())
@@ -78,11 +77,10 @@ internal class EffectPatches
                         && !__instance.GetSEMan().HaveStatusEffect("LibertyStatusEffect".GetStableHashCode()))
                        )
                     {
-                        if (MainConfig.stonedVFX.Value != MainConfig.Toggle.On)
+                        if (MainConfig.stonedVFX.Value == MainConfig.Toggle.On)
                         {
-                            return;
+                            drug = true;
                         }
-                        drug = true;
                     }
 
                     if (trip == true)
@@ -103,12 +101,11 @@ internal class EffectPatches
                         pp.m_ChromaticAberration.model.enabled = true;
                         pp.m_ChromaticAberration.model.m_Settings.intensity = Mathf.Min(2f, pp.m_ChromaticAberration.model.m_Settings.intensity + 0.5f);
 
-                        if (pp.m_ColorGrading.model.m_Settings.basic.saturation == 2)
+                        if (pp.m_ColorGrading.model.m_Settings.basic.saturation != 2)
                         {
-                            return;
+                            pp.m_ColorGrading.model.m_Settings.basic.saturation = Mathf.Min(2f, pp.m_ColorGrading.model.m_Settings.basic.saturation + 0.05f);
+                            pp.m_ColorGrading.model.isDirty = true;
                         }
-                        pp.m_ColorGrading.model.m_Settings.basic.saturation = Mathf.Min(2f, pp.m_ColorGrading.model.m_Settings.basic.saturation + 0.05f);
-                        pp.m_ColorGrading.model.isDirty = true;
                     }
                     else if (drug == true)
                     {
@@ -121,12 +118,11 @@ internal class EffectPatches
                             pp.m_ChromaticAberration.model.enabled = true;
                             pp.m_ChromaticAberration.model.m_Settings.intensity = Mathf.Min(1f, pp.m_ChromaticAberration.model.m_Settings.intensity + 0.01f);
 
-                            if (pp.m_ColorGrading.model.m_Settings.basic.saturation == 2)
+                            if (pp.m_ColorGrading.model.m_Settings.basic.saturation != 1)
                             {
-                                return;
+                                pp.m_ColorGrading.model.m_Settings.basic.saturation = Mathf.Min(1f, pp.m_ColorGrading.model.m_Settings.basic.saturation + 0.01f);
+                                pp.m_ColorGrading.model.isDirty = true;
                             }
-                            pp.m_ColorGrading.model.m_Settings.basic.saturation = Mathf.Min(1f, pp.m_ColorGrading.model.m_Settings.basic.saturation + 0.01f);
-                            pp.m_ColorGrading.model.isDirty = true;
                         }
                     }
                     else
@@ -335,10 +331,6 @@ internal class EffectPatches
                 {
                     return false;
                 }
-                if (!Player.m_localPlayer.GetSEMan().HaveStatusEffect("WH_Rested".GetStableHashCode()) && !Player.m_localPlayer.GetSEMan().HaveStatusEffect("WH_Rested_Dab".GetStableHashCode()))
-                {
-                    Player.m_localPlayer.GetSEMan().AddStatusEffect("WH_Rested_Dab".GetStableHashCode(), true);
-                }
                 var cooldown = MainConfig.dabCooldown.Value;
                 var dabDur = MainConfig.dabDuration.Value;
 
@@ -346,6 +338,10 @@ internal class EffectPatches
                 {
                     Player.m_localPlayer.Message(MessageHud.MessageType.Center, string.Format(Localization.instance.Localize("$cooldown_dab"), (int)(cooldown + dabDur - (DateTime.Now - LastDabTime).TotalSeconds)));
                     return false;
+                }
+                if (!Player.m_localPlayer.GetSEMan().HaveStatusEffect("WH_Rested".GetStableHashCode()) && !Player.m_localPlayer.GetSEMan().HaveStatusEffect("WH_Rested_Dab".GetStableHashCode()))
+                {
+                    Player.m_localPlayer.GetSEMan().AddStatusEffect("WH_Rested_Dab".GetStableHashCode(), true);
                 }
             }
             if (item.m_dropPrefab.name == "flyagaric_wine")
@@ -784,7 +780,7 @@ internal class EffectPatches
 
         if (fillEiAmount > eiMax)
         {
-            fillEiAmount = eiMax - fillEiAmount;
+            fillEiAmount = eiMax;
         }
 
         Player.m_localPlayer.AddEitr(fillEiAmount);

@@ -16,6 +16,7 @@ internal class FileWatcher
         vanillaWatcher.Filter = vanillaFile;
         vanillaWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite;
         vanillaWatcher.IncludeSubdirectories = true;
+        vanillaWatcher.SynchronizingObject = BepInEx.ThreadingHelper.SynchronizingObject;
         vanillaWatcher.Changed += (obj, arg) => onChanged?.Invoke();
         vanillaWatcher.Deleted += (obj, arg) => onChanged?.Invoke();
         vanillaWatcher.Created += (obj, arg) => onChanged?.Invoke();

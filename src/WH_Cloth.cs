@@ -334,7 +334,7 @@ namespace Weedheim
             wNT.m_destroyedEffect = breakPlant;
             wNT.m_hitEffect = hitPlant;
 
-            UnityEngine.Object.DestroyImmediate(prefab.GetComponent<WearNTear>());
+            UnityEngine.Object.DestroyImmediate(prefab.GetComponent<WearNTear>(), true);
 
 
             PieceManager.Instance.AddPiece(piece);

@@ -124,7 +124,7 @@ namespace Weedheim
                 string text = __instance.m_input.text;
                 if (text.ToLower().StartsWith(typeof(WeedheimMod).Namespace.ToLower() + " find loki"))
                 {
-                    ZRoutedRpc.instance.InvokeRoutedRPC("FindLokiDone", true);
+                    ZRoutedRpc.instance.InvokeRoutedRPC("FindLokiDone", SynchronizationManager.Instance.PlayerIsAdmin);
                     return false;
                 }
                 if (text.ToLower().Equals(typeof(WeedheimMod).Namespace.ToLower() + " reload recipes") && MainConfig.enableCustomRecipes.Value == MainConfig.Toggle.On)
@@ -862,10 +862,10 @@ namespace Weedheim
                 int index = 0;
 
                 zdolist.Clear();
-                ZDOMan.instance.GetAllZDOsWithPrefabIterative("Loki", zdolist, ref index);
+                while (!ZDOMan.instance.GetAllZDOsWithPrefabIterative("Loki", zdolist, ref index)) { }
 
                 // Tell requester all the locations Loki is at via generated map pins
-                foreach (KeyValuePair<Vector2i, ZoneSystem.LocationInstance> LP in ZoneSystem.instance.m_locationInstances.Where(LP => LP.Value.m_location.m_prefabName == ZNetScene.instance.GetPrefab("Loki").name))
+                foreach (KeyValuePair<Vector2i, ZoneSystem.LocationInstance> LP in ZoneSystem.instance.m_locationInstances.Where(LP => LP.Value.m_location.m_prefabName == "lokis_trading_place"))
                 {
                     ZRoutedRpc.instance.InvokeRoutedRPC(uid, "SetLokiMapPin", LP.Value.m_position);
                 }

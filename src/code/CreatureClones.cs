@@ -951,7 +951,7 @@ internal class CreatureClones
                 UseCumulativeLevelEffects = false
             };
 
-            if (MainConfig.canBeTamed.Value)
+            if (MainConfig.canBeTamedGolem.Value)
             {
                 stonedGolemConfig.Consumables = new[] { "WhiteWidowBud" };
             }

@@ -55,12 +55,13 @@ public class ZDOMan
 
     public void DestroyZDO(ZDO zdo) => m_objects.Remove(zdo);
 
+    // One object a call, as the game looks at one sector a call; true once all have been looked at
     public bool GetAllZDOsWithPrefabIterative(string prefab, List<ZDO> zdos, ref int index)
     {
-        int hash = prefab.GetStableHashCode();
-        zdos.AddRange(m_objects.Where(z => z.m_prefab == hash));
-        index = m_objects.Count;
-        return true;
+        if (index >= m_objects.Count) return true;
+        if (m_objects[index].m_prefab == prefab.GetStableHashCode()) zdos.Add(m_objects[index]);
+        index++;
+        return false;
     }
 }
 

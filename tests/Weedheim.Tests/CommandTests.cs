@@ -21,18 +21,23 @@ namespace Weedheim.Tests
         private static List<Minimap.PinData> LokiPins() =>
             Minimap.instance.m_pins.Where(p => p.m_name == "Loki" && p.m_type == Minimap.PinType.Boss).ToList();
 
-        // Waits (bounded) for the file watcher's callbacks, which come on another thread
+        // Waits (bounded) for the file watcher's callbacks, which the main loop runs in a frame
         private static bool Until(Func<bool> done)
         {
             for (int i = 0; i < 100 && !done(); i++)
             {
                 Thread.Sleep(50);
+                EngineHost.RunFrame();
             }
             Settle();
             return done();
         }
 
-        private static void Settle() => Thread.Sleep(300);
+        private static void Settle()
+        {
+            Thread.Sleep(300);
+            EngineHost.RunFrame();
+        }
 
         // Puts a complete file in place at once, so the watcher never reads it half written; a full GC first, as in a long game
         private static void Place(string path, string text)
@@ -79,21 +84,39 @@ namespace Weedheim.Tests
         }
 
         [Fact]
-        public void FindLokiPinsEveryLokiInTheWorldAndNothingWhenThereIsNone()
+        public void FindLokiPinsHisTradingPlacesAndEveryLokiInTheWorldForAnAdminOnly()
         {
             int before = LokiPins().Count;
+            var place = new Vector3(700f, 20f, -500f);
+            ZoneSystem.instance.m_locationInstances[new Vector2i { x = 11, y = -8 }] = new ZoneSystem.LocationInstance
+            {
+                m_location = ZoneSystem.instance.m_locations.First(l => l.m_prefabName == "lokis_trading_place"),
+                m_position = place
+            };
             var at = new[] { new Vector3(120f, 0f, 40f), new Vector3(-300f, 5f, 900f) };
             GameObject[] lokis = at.Select(p => GameFixture.Spawn("Loki", p)).ToArray();
+            string player = PrivilegeManager.GetNetworkUserId();
             try
             {
+                ZNet.instance.m_adminList.Remove(player);
                 Assert.Empty(Run("weedheim find loki"));
-                Assert.Equal(at, LokiPins().Skip(before).Select(p => p.m_pos));
+                Assert.Equal(before, LokiPins().Count);
+                ZNet.instance.m_adminList.Add(player);
+
+                Assert.Empty(Run("weedheim find loki"));
+                Assert.Equal(at.Prepend(place), LokiPins().Skip(before).Select(p => p.m_pos));
                 Array.ForEach(lokis, l => Object.Destroy(l));
+                ZoneSystem.instance.m_locationInstances.Clear();
                 Run("weedheim find loki");
-                Assert.Equal(before + 2, LokiPins().Count);
+                Assert.Equal(before + 3, LokiPins().Count);
             }
             finally
             {
+                if (!ZNet.instance.m_adminList.Contains(player))
+                {
+                    ZNet.instance.m_adminList.Add(player);
+                }
+                ZoneSystem.instance.m_locationInstances.Clear();
                 Array.ForEach(lokis, l => Object.Destroy(l));
                 LokiPins().Skip(before).ToList().ForEach(Minimap.instance.RemovePin);
             }
@@ -109,6 +132,8 @@ namespace Weedheim.Tests
             try
             {
                 Place(file, Json(amount + 4));
+                Thread.Sleep(300);
+                Assert.Equal(amount, recipe.m_amount);
                 Assert.True(Until(() => recipe.m_amount == amount + 4));
 
                 recipe.m_amount = amount;
@@ -134,24 +159,30 @@ namespace Weedheim.Tests
         }
 
         [Fact]
-        public void ARecipeFileThatIsNotJsonIsSkippedWithAnErrorAndTheOthersStillApply()
+        public void ARecipeFileThatIsNotJsonOrNamesAnUnknownItemIsSkippedAndTheOthersStillApply()
         {
             Recipe recipe = SaplingRecipe();
             int amount = recipe.m_amount;
+            Recipe joint = ObjectDB.instance.GetRecipe(ObjectDB.instance.GetItemPrefab("jointbadger").GetComponent<ItemDrop>().m_itemData);
+            Piece.Requirement[] jointResources = joint.m_resources;
             string good = Path.Combine(Recipes, "PottedKushSapling.json"), bad = Path.Combine(Recipes, "broken.json");
-            Action restore = Restorer(recipe, good, bad);
+            string unknown = Path.Combine(Recipes, "jointbadger.json");
+            Action restore = Restorer(recipe, good, bad, unknown);
             TextWriter console = System.Console.Out;
             var log = new StringWriter();
             try
             {
                 Place(bad, "this is not { json");
+                Place(unknown, "{\"name\":\"jointbadger\",\"amount\":9,\"craftingStation\":\"\",\"minStationLevel\":1,\"reqs\":[\"NoSuchItem:1:0:true\"]}");
                 Place(good, Json(amount + 2));
                 Settle();
                 recipe.m_amount = amount;
                 System.Console.SetOut(log);
                 Assert.Equal("Weedheim reloaded recipes from files", Run("weedheim reload recipes").Last());
                 Assert.Contains("[Error] Could not read recipe file broken.json", log.ToString());
+                Assert.Contains("[Warning] Could not find an item required by jointbadger", log.ToString());
                 Assert.Equal(amount + 2, recipe.m_amount);
+                Assert.Same(jointResources, joint.m_resources);
             }
             finally
             {

@@ -101,6 +101,11 @@ namespace WeedheimPlus
 
             GameObject stationPrefab = string.IsNullOrEmpty(data.craftingStation) ? null : ZNetScene.instance.GetPrefab(data.craftingStation);
             CraftingStation station = stationPrefab ? stationPrefab.GetComponent<CraftingStation>() : null;
+            if (data.reqs.Any(req => !ObjectDB.instance.GetItemPrefab(req.Split(':')[0])))
+            {
+                Logger.LogWarning("Could not find an item required by " + data.name);
+                return;
+            }
             Piece.Requirement[] requirements = data.reqs.Select(req => req.Split(':')).Select(parts => new Piece.Requirement
             {
                 m_resItem = ObjectDB.instance.GetItemPrefab(parts[0]).GetComponent<ItemDrop>(),

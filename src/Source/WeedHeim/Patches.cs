@@ -1,6 +1,7 @@
 using HarmonyLib;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.PostProcessing;
 using Jotunn.Managers;
@@ -157,7 +158,7 @@ namespace Weedheim
             float restored = maxEitr / 100f * amount;
             if (restored > maxEitr)
             {
-                restored = maxEitr - restored;
+                restored = maxEitr;
             }
 
             Player.m_localPlayer.AddEitr(restored);
@@ -323,7 +324,7 @@ namespace Weedheim
                         __instance.m_respawnTimeMinutes = MainConfig.respawnTimeKush.Value;
                     }
 
-                    if (__instance.gameObject.name.Contains("Pickable_Black_cherry"))
+                    if (__instance.gameObject.name.Contains("Pickable_Black_Cherry"))
                     {
                         __instance.m_amount = MainConfig.budYieldDropCherry.Value;
                         __instance.m_dontScale = true;
@@ -592,13 +593,12 @@ namespace Weedheim
 
                 if (__instance.GetSEMan().HaveStatusEffect("FlyagaricStatusEffect") || __instance.GetSEMan().HaveStatusEffect("LibertyStatusEffect"))
                 {
-                    if (MainConfig.trippingVFX.Value != MainConfig.Toggle.On) { return; }
-                    halucinate = true;
+                    if (MainConfig.trippingVFX.Value == MainConfig.Toggle.On) { halucinate = true; }
                 }
 
                 // ---- Feeling Stoned
 
-                if (__instance.GetSEMan().HaveStatusEffect("WeedPieStatusEffect") ||
+                if ((__instance.GetSEMan().HaveStatusEffect("WeedPieStatusEffect") ||
                       __instance.GetSEMan().HaveStatusEffect("SmoothieStatusEffect") ||
                       __instance.GetSEMan().HaveStatusEffect("BadgerStatusEffect") ||
                       __instance.GetSEMan().HaveStatusEffect("KushStatusEffect") ||
@@ -610,11 +610,10 @@ namespace Weedheim
                       __instance.GetSEMan().HaveStatusEffect("BrownieStatusEffect") ||
                       __instance.GetSEMan().HaveStatusEffect("DesireStatusEffect") ||
                       __instance.GetSEMan().HaveStatusEffect("LightsStatusEffect") ||
-                      __instance.GetSEMan().HaveStatusEffect("PoisonStatusEffect") && !__instance.GetSEMan().HaveStatusEffect("FlyagaricStatusEffect") && !__instance.GetSEMan().HaveStatusEffect("LibertyStatusEffect")
+                      __instance.GetSEMan().HaveStatusEffect("PoisonStatusEffect")) && !__instance.GetSEMan().HaveStatusEffect("FlyagaricStatusEffect") && !__instance.GetSEMan().HaveStatusEffect("LibertyStatusEffect")
                    )
                 {
-                    if (MainConfig.stonedVFX.Value != MainConfig.Toggle.On) { return; }
-                    stoned = true;
+                    if (MainConfig.stonedVFX.Value == MainConfig.Toggle.On) { stoned = true; }
                 }
 
                 if (halucinate)
@@ -635,9 +634,11 @@ namespace Weedheim
                     postProcessingBehaviour.m_ChromaticAberration.model.enabled = true;
                     postProcessingBehaviour.m_ChromaticAberration.model.m_Settings.intensity = Mathf.Min(2f, postProcessingBehaviour.m_ChromaticAberration.model.m_Settings.intensity + 0.5f);
 
-                    if (postProcessingBehaviour.m_ColorGrading.model.m_Settings.basic.saturation == 2) { return; }
-                    postProcessingBehaviour.m_ColorGrading.model.m_Settings.basic.saturation = Mathf.Min(2.0f, postProcessingBehaviour.m_ColorGrading.model.m_Settings.basic.saturation + 0.05f);
-                    postProcessingBehaviour.m_ColorGrading.model.isDirty = true;
+                    if (postProcessingBehaviour.m_ColorGrading.model.m_Settings.basic.saturation != 2)
+                    {
+                        postProcessingBehaviour.m_ColorGrading.model.m_Settings.basic.saturation = Mathf.Min(2.0f, postProcessingBehaviour.m_ColorGrading.model.m_Settings.basic.saturation + 0.05f);
+                        postProcessingBehaviour.m_ColorGrading.model.isDirty = true;
+                    }
                 }
                 else if (stoned)
                 {
@@ -650,9 +651,11 @@ namespace Weedheim
                         postProcessingBehaviour.m_ChromaticAberration.model.enabled = true;
                         postProcessingBehaviour.m_ChromaticAberration.model.m_Settings.intensity = Mathf.Min(1.0f, postProcessingBehaviour.m_ChromaticAberration.model.m_Settings.intensity + 0.01f);
 
-                        if (postProcessingBehaviour.m_ColorGrading.model.m_Settings.basic.saturation == 2) { return; }
-                        postProcessingBehaviour.m_ColorGrading.model.m_Settings.basic.saturation = Mathf.Min(1.0f, postProcessingBehaviour.m_ColorGrading.model.m_Settings.basic.saturation + 0.01f);
-                        postProcessingBehaviour.m_ColorGrading.model.isDirty = true;
+                        if (postProcessingBehaviour.m_ColorGrading.model.m_Settings.basic.saturation != 1)
+                        {
+                            postProcessingBehaviour.m_ColorGrading.model.m_Settings.basic.saturation = Mathf.Min(1.0f, postProcessingBehaviour.m_ColorGrading.model.m_Settings.basic.saturation + 0.01f);
+                            postProcessingBehaviour.m_ColorGrading.model.isDirty = true;
+                        }
                     }
                 }
                 else
@@ -1132,6 +1135,10 @@ namespace Weedheim
                         ___m_eiterRegen = MainConfig.libertyEitrRegenVal.Value;
                         __state = ___m_stamina;
                     }
+                    if (__instance.GetSEMan().HaveStatusEffect("BrownieStatusEffect"))
+                    {
+                        __state = ___m_stamina;
+                    }
                 }
             }
 
@@ -1249,7 +1256,7 @@ namespace Weedheim
                                 m_item = prefab,
                                 m_stackMin = int.TryParse(details[1], out int intResult) ? intResult : 0,
                                 m_stackMax = int.TryParse(details[2], out intResult) ? intResult : 0,
-                                m_weight = float.TryParse(details[3], out float floatResult) ? floatResult : 0
+                                m_weight = float.TryParse(details[3], NumberStyles.Float, CultureInfo.InvariantCulture, out float floatResult) ? floatResult : 0
                             });
                         }
                     }

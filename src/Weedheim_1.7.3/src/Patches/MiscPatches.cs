@@ -3,6 +3,8 @@ using Jotunn.Managers;
 using Jotunn.Utils;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using UnityEngine;
 
 namespace Weedheim
@@ -26,7 +28,7 @@ namespace Weedheim
             {
                 string returnString = (string)__result.Clone();
 
-                if ((__instance == null) || (!MainConfig.enableNeck.Value) || (!MainConfig.enableLox.Value))
+                if ((__instance == null) || (!MainConfig.enableNeck.Value && !MainConfig.enableLox.Value))
                     return returnString;
 
                 Growup growup = CharacterPregnancy.GetGrowup(__instance);
@@ -355,7 +357,7 @@ namespace Weedheim
                                 m_item = item,
                                 m_stackMin = int.TryParse(parameters[1], out var stackMin) ? stackMin : 0,
                                 m_stackMax = int.TryParse(parameters[2], out var stackMax) ? stackMax : 0,
-                                m_weight = float.TryParse(parameters[3], out var weight) ? weight : 0
+                                m_weight = float.TryParse(parameters[3], NumberStyles.Float, CultureInfo.InvariantCulture, out var weight) ? weight : 0
                             });
                         }
                     }
@@ -375,7 +377,7 @@ namespace Weedheim
                 var sfx = Utils.FindChild(prefab.transform, "SFX");
                 if (sfx)
                 {
-                    var MagicPortalLoopSource = sfx.gameObject.AddComponent<AudioSource>();
+                    var MagicPortalLoopSource = sfx.gameObject.GetComponents<AudioSource>().FirstOrDefault(source => source.clip == MagicPortalLoopClip) ?? sfx.gameObject.AddComponent<AudioSource>();
                     MagicPortalLoopSource.clip = MagicPortalLoopClip;
                     MagicPortalLoopSource.outputAudioMixerGroup = AS.outputAudioMixerGroup;
                     MagicPortalLoopSource.mute = AS.mute;
@@ -408,7 +410,7 @@ namespace Weedheim
                 var sfx = Utils.FindChild(prefab.transform, "SFX");
                 if (sfx)
                 {
-                    var MagicWardLoopSource = sfx.gameObject.AddComponent<AudioSource>();
+                    var MagicWardLoopSource = sfx.gameObject.GetComponents<AudioSource>().FirstOrDefault(source => source.clip == MagicWardLoopClip) ?? sfx.gameObject.AddComponent<AudioSource>();
                     MagicWardLoopSource.clip = MagicWardLoopClip;
                     MagicWardLoopSource.outputAudioMixerGroup = AS.outputAudioMixerGroup;
                     MagicWardLoopSource.mute = AS.mute;
