@@ -159,21 +159,22 @@ namespace Weedheim.Tests
         }
 
         [Fact]
-        public void ARecipeFileThatIsNotJsonOrNamesAnUnknownItemIsSkippedAndTheOthersStillApply()
+        public void ARecipeFileThatIsNotJsonNamesAnUnknownItemOrHasAMalformedNumberIsSkippedAndTheOthersStillApply()
         {
             Recipe recipe = SaplingRecipe();
             int amount = recipe.m_amount;
             Recipe joint = ObjectDB.instance.GetRecipe(ObjectDB.instance.GetItemPrefab("jointbadger").GetComponent<ItemDrop>().m_itemData);
             Piece.Requirement[] jointResources = joint.m_resources;
             string good = Path.Combine(Recipes, "PottedKushSapling.json"), bad = Path.Combine(Recipes, "broken.json");
-            string unknown = Path.Combine(Recipes, "jointbadger.json");
-            Action restore = Restorer(recipe, good, bad, unknown);
+            string unknown = Path.Combine(Recipes, "jointbadger.json"), malformed = Path.Combine(Recipes, "typo.json");
+            Action restore = Restorer(recipe, good, bad, unknown, malformed);
             TextWriter console = System.Console.Out;
             var log = new StringWriter();
             try
             {
                 Place(bad, "this is not { json");
                 Place(unknown, "{\"name\":\"jointbadger\",\"amount\":9,\"craftingStation\":\"\",\"minStationLevel\":1,\"reqs\":[\"NoSuchItem:1:0:true\"]}");
+                Place(malformed, "{\"name\":\"jointbadger\",\"amount\":9,\"craftingStation\":\"\",\"minStationLevel\":1,\"reqs\":[\"Wood:two:0:true\"]}");
                 Place(good, Json(amount + 2));
                 Settle();
                 recipe.m_amount = amount;
@@ -181,6 +182,7 @@ namespace Weedheim.Tests
                 Assert.Equal("Weedheim reloaded recipes from files", Run("weedheim reload recipes").Last());
                 Assert.Contains("[Error] Could not read recipe file broken.json", log.ToString());
                 Assert.Contains("[Warning] Could not find an item required by jointbadger", log.ToString());
+                Assert.Contains("[Error] Could not read the requirements of jointbadger", log.ToString());
                 Assert.Equal(amount + 2, recipe.m_amount);
                 Assert.Same(jointResources, joint.m_resources);
             }

@@ -85,7 +85,14 @@ namespace WeedheimPlus
             }
             foreach (RecipeData data in recipeDatas)
             {
-                SetRecipeData(data);
+                try
+                {
+                    SetRecipeData(data);
+                }
+                catch (FormatException e)
+                {
+                    Logger.LogError($"Could not read the requirements of {data.name}: {e.Message}");
+                }
             }
         }
 
