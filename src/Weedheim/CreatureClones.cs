@@ -523,23 +523,23 @@ internal class CreatureClones
                 MaxAmount = 1
             });
 
-            CustomCreature stonedLeech2 = new("StonedLeech", "Leech", stonedLeechConfig);
+            CustomCreature stonedLeechCreature = new("StonedLeech", "Leech", stonedLeechConfig);
 
-            Humanoid humanoid2 = stonedLeech2.Prefab.GetComponent<Humanoid>();
-            humanoid2.m_name = "$stoned_leech";
-            humanoid2.m_health = MainConfig.healthLeech.Value;
-            humanoid2.m_defaultItems = new GameObject[] { stonedLeech };
+            Humanoid humanoidLeech = stonedLeechCreature.Prefab.GetComponent<Humanoid>();
+            humanoidLeech.m_name = "$stoned_leech";
+            humanoidLeech.m_health = MainConfig.healthLeech.Value;
+            humanoidLeech.m_defaultItems = new GameObject[] { stonedLeech };
 
             // Load and set textures.
-            Texture2D mainLeech2 = AssetUtils.LoadTexture(TexturesFilePath + "stoned_leech_d.png", true);
-            Texture2D emissionLeech2 = AssetUtils.LoadTexture(TexturesFilePath + "stoned_leech_e.png", true);
+            Texture2D mainLeech = AssetUtils.LoadTexture(TexturesFilePath + "stoned_leech_d.png", true);
+            Texture2D emissionLeech = AssetUtils.LoadTexture(TexturesFilePath + "stoned_leech_e.png", true);
 
             if (File.Exists(TexturesFilePath + "stoned_leech_d.png") && File.Exists(TexturesFilePath + "stoned_leech_e.png"))
             {
-                foreach (SkinnedMeshRenderer skinnedMeshRenderer in stonedLeech2.Prefab.GetComponentsInChildren<SkinnedMeshRenderer>())
+                foreach (SkinnedMeshRenderer skinnedMeshRenderer in stonedLeechCreature.Prefab.GetComponentsInChildren<SkinnedMeshRenderer>())
                 {
-                    skinnedMeshRenderer.material.mainTexture = mainLeech2;
-                    skinnedMeshRenderer.material.SetTexture("_EmissionMap", emissionLeech2);
+                    skinnedMeshRenderer.material.mainTexture = mainLeech;
+                    skinnedMeshRenderer.material.SetTexture("_EmissionMap", emissionLeech);
                     skinnedMeshRenderer.material.SetColor("_EmissionColor", new Vector4(0.07818743f, 0.5583406f, 0.04817183f, 1.0f));
                     skinnedMeshRenderer.material.EnableKeyword("_EMISSION");
                 }
@@ -549,9 +549,9 @@ internal class CreatureClones
                 Logger.LogWarning("Stoned Leech textures not found. Using vanilla textures.");
             }
 
-            stonedLeech2.Prefab.transform.localScale = Vector3.one * 1.5f;
+            stonedLeechCreature.Prefab.transform.localScale = Vector3.one * 1.5f;
 
-            CreatureManager.Instance.AddCreature(stonedLeech2);
+            CreatureManager.Instance.AddCreature(stonedLeechCreature);
         
             Logger.LogMessage("Adding Stoned Leech...");
         }
@@ -664,23 +664,23 @@ internal class CreatureClones
                 MaxAmount = 1
             });
 
-            CustomCreature stonedTick2 = new("StonedTick", "Tick", stonedTickConfig);
+            CustomCreature stonedTickCreature = new("StonedTick", "Tick", stonedTickConfig);
 
-            Humanoid humanoid3 = stonedTick2.Prefab.GetComponent<Humanoid>();
-            humanoid3.m_name = "$stoned_tick";
-            humanoid3.m_health = MainConfig.healthTick.Value;
-            humanoid3.m_defaultItems = new GameObject[] { stonedTick };
+            Humanoid humanoidTick = stonedTickCreature.Prefab.GetComponent<Humanoid>();
+            humanoidTick.m_name = "$stoned_tick";
+            humanoidTick.m_health = MainConfig.healthTick.Value;
+            humanoidTick.m_defaultItems = new GameObject[] { stonedTick };
 
             // Load and set textures.
-            Texture2D mainTick2 = AssetUtils.LoadTexture(TexturesFilePath + "stoned_tick_d.png", true);
-            Texture2D bumpmapTick2 = AssetUtils.LoadTexture(TexturesFilePath + "stoned_tick_n.png", true);
+            Texture2D mainTick = AssetUtils.LoadTexture(TexturesFilePath + "stoned_tick_d.png", true);
+            Texture2D bumpmapTick = AssetUtils.LoadTexture(TexturesFilePath + "stoned_tick_n.png", true);
 
             if (File.Exists(TexturesFilePath + "stoned_tick_d.png") && File.Exists(TexturesFilePath + "stoned_tick_n.png"))
             {
-                foreach (SkinnedMeshRenderer skinnedMeshRenderer in stonedTick2.Prefab.GetComponentsInChildren<SkinnedMeshRenderer>())
+                foreach (SkinnedMeshRenderer skinnedMeshRenderer in stonedTickCreature.Prefab.GetComponentsInChildren<SkinnedMeshRenderer>())
                 {
-                    skinnedMeshRenderer.material.mainTexture = mainTick2;
-                    skinnedMeshRenderer.material.SetTexture("_BumpMap", bumpmapTick2);
+                    skinnedMeshRenderer.material.mainTexture = mainTick;
+                    skinnedMeshRenderer.material.SetTexture("_BumpMap", bumpmapTick);
                     skinnedMeshRenderer.material.EnableKeyword("_NORMALMAP");
                 }
             }
@@ -689,7 +689,7 @@ internal class CreatureClones
                 Logger.LogWarning("Stoned Tick textures not found. Using vanilla textures.");
             }
 
-            CreatureManager.Instance.AddCreature(stonedTick2);
+            CreatureManager.Instance.AddCreature(stonedTickCreature);
 
             Logger.LogMessage("Adding Stoned Tick...");
         }
@@ -821,22 +821,22 @@ internal class CreatureClones
                 MaxAmount = 1
             });
 
-            CustomCreature stonedLox2 = new("StonedLox", "Lox", stonedLox);
+            CustomCreature stonedLoxCreature = new("StonedLox", "Lox", stonedLox);
 
-            Character stonedLoxChar = (Character)stonedLox2.Prefab.GetComponent<Humanoid>();
+            Character stonedLoxChar = stonedLoxCreature.Prefab.GetComponent<Humanoid>();
             stonedLoxChar.m_name = "$stoned_lox";
             stonedLoxChar.m_group = "stonedcreatures";
             stonedLoxChar.m_speed = 2;
             stonedLoxChar.m_health = MainConfig.healthLox.Value;
             stonedLoxChar.m_deathEffects = loxDeath;
 
-            Tameable stonedLoxTameable = stonedLox2.Prefab.GetComponent<Tameable>();
+            Tameable stonedLoxTameable = stonedLoxCreature.Prefab.GetComponent<Tameable>();
             stonedLoxTameable.m_fedDuration = MainConfig.fedDurationLox.Value;
             stonedLoxTameable.m_tamingTime = MainConfig.tamingTimeLox.Value;
             stonedLoxTameable.m_commandable = true;
             stonedLoxTameable.m_randomStartingName = startingNames;
 
-            Procreation stonedLoxProcreation = stonedLox2.Prefab.GetComponent<Procreation>();
+            Procreation stonedLoxProcreation = stonedLoxCreature.Prefab.GetComponent<Procreation>();
             stonedLoxProcreation.m_updateInterval = MainConfig.updateIntervalLox.Value;
             stonedLoxProcreation.m_totalCheckRange = MainConfig.totalCheckRangeLox.Value;
             stonedLoxProcreation.m_maxCreatures = MainConfig.maxCreaturesLox.Value;
@@ -846,18 +846,18 @@ internal class CreatureClones
             stonedLoxProcreation.m_requiredLovePoints = MainConfig.requiredLoveLox.Value;
 
             // Load and set textures.
-            Texture2D mainLox2 = AssetUtils.LoadTexture(TexturesFilePath + "stoned_lox_d.png", true);
-            Texture2D bumpmapLox2 = AssetUtils.LoadTexture(TexturesFilePath + "stoned_lox_n.png", true);
-            Texture2D emissionLox2 = AssetUtils.LoadTexture(TexturesFilePath + "stoned_lox_e.png", true);
+            Texture2D mainLox = AssetUtils.LoadTexture(TexturesFilePath + "stoned_lox_d.png", true);
+            Texture2D bumpmapLox = AssetUtils.LoadTexture(TexturesFilePath + "stoned_lox_n.png", true);
+            Texture2D emissionLox = AssetUtils.LoadTexture(TexturesFilePath + "stoned_lox_e.png", true);
 
             if (File.Exists(TexturesFilePath + "stoned_lox_d.png") && File.Exists(TexturesFilePath + "stoned_lox_n.png") && File.Exists(TexturesFilePath + "stoned_lox_e.png"))
             {
-                foreach (SkinnedMeshRenderer skinnedMeshRenderer in stonedLox2.Prefab.GetComponentsInChildren<SkinnedMeshRenderer>())
+                foreach (SkinnedMeshRenderer skinnedMeshRenderer in stonedLoxCreature.Prefab.GetComponentsInChildren<SkinnedMeshRenderer>())
                 {
-                    skinnedMeshRenderer.material.mainTexture = mainLox2;
-                    skinnedMeshRenderer.material.SetTexture("_BumpMap", bumpmapLox2);
+                    skinnedMeshRenderer.material.mainTexture = mainLox;
+                    skinnedMeshRenderer.material.SetTexture("_BumpMap", bumpmapLox);
                     skinnedMeshRenderer.material.EnableKeyword("_NORMALMAP");
-                    skinnedMeshRenderer.material.SetTexture("_EmissionMap", emissionLox2);
+                    skinnedMeshRenderer.material.SetTexture("_EmissionMap", emissionLox);
                     skinnedMeshRenderer.material.SetColor("_EmissionColor", new Vector4(1.0f, 0.0f, 0.0f, 1.0f));
                     skinnedMeshRenderer.material.EnableKeyword("_EMISSION");
                 }
@@ -867,7 +867,7 @@ internal class CreatureClones
                 Logger.LogWarning("stoned_lox_d.png not found. Using vanilla texture.");
             }
 
-            CreatureManager.Instance.AddCreature(stonedLox2);
+            CreatureManager.Instance.AddCreature(stonedLoxCreature);
 
             Logger.LogMessage("Adding Stoned Lox...");
         }
