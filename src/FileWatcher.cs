@@ -8,20 +8,20 @@ internal class FileWatcher
 
     public static void WatchFileChanges(string path, System.Action onChanged)
     {
-        FileSystemWatcher vanillaWatcher = new FileSystemWatcher();
-        watchers.Add(vanillaWatcher);
-        var vanillaPath = Path.GetDirectoryName(path);
-        var vanillaFile = Path.GetFileName(path);
-        vanillaWatcher.Path = vanillaPath;
-        vanillaWatcher.Filter = vanillaFile;
-        vanillaWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite;
-        vanillaWatcher.IncludeSubdirectories = true;
-        vanillaWatcher.SynchronizingObject = BepInEx.ThreadingHelper.SynchronizingObject;
-        vanillaWatcher.Changed += (obj, arg) => onChanged?.Invoke();
-        vanillaWatcher.Deleted += (obj, arg) => onChanged?.Invoke();
-        vanillaWatcher.Created += (obj, arg) => onChanged?.Invoke();
-        vanillaWatcher.Renamed += (obj, arg) => onChanged?.Invoke();
-        vanillaWatcher.EnableRaisingEvents = true;
+        FileSystemWatcher watcher = new FileSystemWatcher();
+        watchers.Add(watcher);
+        var directory = Path.GetDirectoryName(path);
+        var fileName = Path.GetFileName(path);
+        watcher.Path = directory;
+        watcher.Filter = fileName;
+        watcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite;
+        watcher.IncludeSubdirectories = true;
+        watcher.SynchronizingObject = BepInEx.ThreadingHelper.SynchronizingObject;
+        watcher.Changed += (obj, arg) => onChanged?.Invoke();
+        watcher.Deleted += (obj, arg) => onChanged?.Invoke();
+        watcher.Created += (obj, arg) => onChanged?.Invoke();
+        watcher.Renamed += (obj, arg) => onChanged?.Invoke();
+        watcher.EnableRaisingEvents = true;
     }
 
     public static void WatchRecipeChanges(string path, System.Action onChanged)

@@ -257,10 +257,10 @@ namespace Weedheim
                 // Add Weed Pouch Folder
                 if (MainConfig.enableWeedPouch.Value == true)
                 {
-                    string text = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), typeof(WeedheimMod).Namespace);
-                    if (!Directory.Exists(text))
+                    string weedPouchFolder = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), typeof(WeedheimMod).Namespace);
+                    if (!Directory.Exists(weedPouchFolder))
                     {
-                        Directory.CreateDirectory(text);
+                        Directory.CreateDirectory(weedPouchFolder);
                     }
                 }
 
@@ -811,7 +811,7 @@ namespace Weedheim
 
 
                 // Define LocationConfig and add custom location
-                var ss = new LocationConfig
+                var vegvisirConfig = new LocationConfig
                 {
                     CenterFirst = true,
                     ClearArea = true,
@@ -827,7 +827,7 @@ namespace Weedheim
                     InForest = false
                 };
 
-                ZoneManager.Instance.AddCustomLocation(new CustomLocation(vegvisir, true, ss));
+                ZoneManager.Instance.AddCustomLocation(new CustomLocation(vegvisir, true, vegvisirConfig));
             }
             // Catch the exception so users can send it to the mod developer
             catch (Exception e)
@@ -855,9 +855,9 @@ namespace Weedheim
             Minimap.instance.AddPin(position, Minimap.PinType.Boss, "Loki", true, false, Game.instance.GetPlayerProfile().GetPlayerID(), PrivilegeManager.GetNetworkUserId());
         }
 
-        private static void FindLokiResponse(long uid, bool s)
+        private static void FindLokiResponse(long uid, bool isAdmin)
         {
-            if (s)
+            if (isAdmin)
             {
                 int index = 0;
 
@@ -1333,8 +1333,8 @@ namespace Weedheim
             Transform particlehumidity = Utils.FindChild(PrefabManager.Instance.GetPrefab("LokisUtilityBelt").transform, "_demister", Utils.IterativeSearchType.DepthFirst);
             if (particlehumidity != null)
             {
-                ParticleSystemForceField pGRR = particlehumidity.GetComponent<ParticleSystemForceField>();
-                if (MainConfig.enableDemister.Value) { pGRR.endRange = MainConfig.demisterRange.Value; } else { pGRR.endRange = 0.0f; }
+                ParticleSystemForceField demisterForceField = particlehumidity.GetComponent<ParticleSystemForceField>();
+                if (MainConfig.enableDemister.Value) { demisterForceField.endRange = MainConfig.demisterRange.Value; } else { demisterForceField.endRange = 0.0f; }
             }
 
             // Apply changes to Brownie
