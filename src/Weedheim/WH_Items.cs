@@ -496,17 +496,17 @@ internal class WH_Items
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("LokisUtilityBelt");
         CustomItem item = new CustomItem(gameObject, fixReference: true);
-        ItemDrop component = gameObject.GetComponent<ItemDrop>();
-        component.m_itemData.m_shared.m_equipStatusEffect = WH_StatusEffects.uBeltStatusEffect.StatusEffect;
-        Transform transform = Utils.FindChild(gameObject.transform, "_demister");
+        ItemDrop itemDrop = gameObject.GetComponent<ItemDrop>();
+        itemDrop.m_itemData.m_shared.m_equipStatusEffect = WH_StatusEffects.uBeltStatusEffect.StatusEffect;
+        Transform demisterTransform = Utils.FindChild(gameObject.transform, "_demister");
         if (MainConfig.enableDemister.Value)
         {
-            ParticleSystemForceField particleSystemForceField = ((Component)transform).gameObject.AddComponent<ParticleSystemForceField>();
+            ParticleSystemForceField particleSystemForceField = demisterTransform.gameObject.AddComponent<ParticleSystemForceField>();
             particleSystemForceField.endRange = MainConfig.demisterRange.Value;
             particleSystemForceField.gravity = -0.07f;
             particleSystemForceField.rotationAttraction = 1f;
             particleSystemForceField.vectorFieldAttraction = 1f;
-            ((Component)transform).gameObject.AddComponent<Demister>();
+            demisterTransform.gameObject.AddComponent<Demister>();
         }
         ItemManager.Instance.AddItem(item);
         if (MainConfig.enableWeedPouch.Value)
@@ -524,8 +524,7 @@ internal class WH_Items
     public static void AddDabRig()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("mighty_dab_rig");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_stoner_table",
@@ -565,8 +564,7 @@ internal class WH_Items
     public static void AddBadgerPotted()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("PottedBadgerSapling");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_planting_table",
@@ -598,8 +596,7 @@ internal class WH_Items
     public static void AddKushPotted()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("PottedKushSapling");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_planting_table",
@@ -631,8 +628,7 @@ internal class WH_Items
     public static void AddMysticPotted()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("PottedMysticSapling");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_planting_table",
@@ -664,8 +660,7 @@ internal class WH_Items
     public static void AddCherryPotted()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("PottedCherrySapling");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_planting_table",
@@ -697,8 +692,7 @@ internal class WH_Items
     public static void AddWidowPotted()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("PottedWidowSapling");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_planting_table",
@@ -730,8 +724,7 @@ internal class WH_Items
     public static void AddDesirePotted()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("PottedDesireSapling");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_planting_table",
@@ -763,8 +756,7 @@ internal class WH_Items
     public static void AddLightsPotted()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("PottedLightsSapling");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_planting_table",
@@ -796,8 +788,7 @@ internal class WH_Items
     public static void AddPoisonPotted()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("PottedPoisonSapling");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_planting_table",
@@ -829,8 +820,7 @@ internal class WH_Items
     public static void AddJointPaper()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("jointpaper");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             CraftingStation = "piece_stoner_table",
             Amount = 10,
@@ -850,9 +840,7 @@ internal class WH_Items
     public static void AddJointBadger()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("jointbadger");
-        GameObject itemObject = gameObject;
-        bool fixReference = false;
-        CustomItem item = new CustomItem(itemObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 5,
             Requirements = new RequirementConfig[2]
@@ -879,9 +867,7 @@ internal class WH_Items
     public static void AddJointKush()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("jointkush");
-        GameObject itemObject = gameObject;
-        bool fixReference = false;
-        CustomItem item = new CustomItem(itemObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 5,
             Requirements = new RequirementConfig[2]
@@ -908,9 +894,7 @@ internal class WH_Items
     public static void AddJointMystic()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("jointmystic");
-        GameObject itemObject = gameObject;
-        bool fixReference = false;
-        CustomItem item = new CustomItem(itemObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 5,
             Requirements = new RequirementConfig[2]
@@ -937,9 +921,7 @@ internal class WH_Items
     public static void AddJointCherry()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("jointcherry");
-        GameObject itemObject = gameObject;
-        bool fixReference = false;
-        CustomItem item = new CustomItem(itemObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 5,
             Requirements = new RequirementConfig[2]
@@ -966,9 +948,7 @@ internal class WH_Items
     public static void AddJointWidow()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("jointwidow");
-        GameObject itemObject = gameObject;
-        bool fixReference = false;
-        CustomItem item = new CustomItem(itemObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 5,
             Requirements = new RequirementConfig[2]
@@ -995,9 +975,7 @@ internal class WH_Items
     public static void AddJointDesire()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("jointdesire");
-        GameObject itemObject = gameObject;
-        bool fixReference = false;
-        CustomItem item = new CustomItem(itemObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 5,
             Requirements = new RequirementConfig[2]
@@ -1024,9 +1002,7 @@ internal class WH_Items
     public static void AddJointLights()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("jointlights");
-        GameObject itemObject = gameObject;
-        bool fixReference = false;
-        CustomItem item = new CustomItem(itemObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 5,
             Requirements = new RequirementConfig[2]
@@ -1053,9 +1029,7 @@ internal class WH_Items
     public static void AddJointPoison()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("jointpoison");
-        GameObject itemObject = gameObject;
-        bool fixReference = false;
-        CustomItem item = new CustomItem(itemObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 5,
             Requirements = new RequirementConfig[2]
@@ -1082,8 +1056,7 @@ internal class WH_Items
     public static void AddDyeBlack()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("mm_dye_black");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_dye_station",
@@ -1102,8 +1075,7 @@ internal class WH_Items
     public static void AddDyeBlue()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("mm_dye_blue");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_dye_station",
@@ -1122,8 +1094,7 @@ internal class WH_Items
     public static void AddDyeGreen()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("mm_dye_green");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_dye_station",
@@ -1147,8 +1118,7 @@ internal class WH_Items
     public static void AddDyeOrange()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("mm_dye_orange");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_dye_station",
@@ -1177,8 +1147,7 @@ internal class WH_Items
     public static void AddDyePurple()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("mm_dye_purple");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_dye_station",
@@ -1202,8 +1171,7 @@ internal class WH_Items
     public static void AddDyeRed()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("mm_dye_red");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_dye_station",
@@ -1222,8 +1190,7 @@ internal class WH_Items
     public static void AddDyeWhite()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("mm_dye_white");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_dye_station",
@@ -1242,8 +1209,7 @@ internal class WH_Items
     public static void AddDyeYellow()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("mm_dye_yellow");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_dye_station",
@@ -1262,8 +1228,7 @@ internal class WH_Items
     public static void AddDyeMulti01()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("mm_dye_multi_01");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_dye_station",
@@ -1297,8 +1262,7 @@ internal class WH_Items
     public static void AddDyeMulti02()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("mm_dye_multi_02");
-        bool fixReference = false;
-        CustomItem item = new CustomItem(gameObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_dye_station",
@@ -1332,9 +1296,7 @@ internal class WH_Items
     public static void AddBandedShield()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("wh_shield_banded");
-        GameObject itemObject = gameObject;
-        bool fixReference = true;
-        CustomItem item = new CustomItem(itemObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: true, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "forge",
@@ -1355,19 +1317,17 @@ internal class WH_Items
                 }
             }
         });
-        ItemDrop component = gameObject.GetComponent<ItemDrop>();
-        component.m_itemData.m_shared.m_hitEffect = hitShield;
-        component.m_itemData.m_shared.m_startEffect = startShield;
-        component.m_itemData.m_shared.m_blockEffect = blockShield;
+        ItemDrop itemDrop = gameObject.GetComponent<ItemDrop>();
+        itemDrop.m_itemData.m_shared.m_hitEffect = hitShield;
+        itemDrop.m_itemData.m_shared.m_startEffect = startShield;
+        itemDrop.m_itemData.m_shared.m_blockEffect = blockShield;
         ItemManager.Instance.AddItem(item);
     }
 
     public static void AddTowerShield()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("wh_tower_shield");
-        GameObject itemObject = gameObject;
-        bool fixReference = true;
-        CustomItem item = new CustomItem(itemObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: true, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "forge",
@@ -1388,19 +1348,17 @@ internal class WH_Items
                 }
             }
         });
-        ItemDrop component = gameObject.GetComponent<ItemDrop>();
-        component.m_itemData.m_shared.m_hitEffect = hitShield;
-        component.m_itemData.m_shared.m_startEffect = startShield;
-        component.m_itemData.m_shared.m_blockEffect = blockShield;
+        ItemDrop itemDrop = gameObject.GetComponent<ItemDrop>();
+        itemDrop.m_itemData.m_shared.m_hitEffect = hitShield;
+        itemDrop.m_itemData.m_shared.m_startEffect = startShield;
+        itemDrop.m_itemData.m_shared.m_blockEffect = blockShield;
         ItemManager.Instance.AddItem(item);
     }
 
     public static void AddDildoClub()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("DildoClub");
-        GameObject itemObject = gameObject;
-        bool fixReference = true;
-        CustomItem item = new CustomItem(itemObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: true, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "piece_workbench",
@@ -1421,20 +1379,18 @@ internal class WH_Items
                 }
             }
         });
-        ItemDrop component = gameObject.GetComponent<ItemDrop>();
-        component.m_itemData.m_shared.m_hitEffect = dildoHit;
-        component.m_itemData.m_shared.m_blockEffect = dildoBlock;
-        component.m_itemData.m_shared.m_triggerEffect = dildoTrigger;
-        component.m_itemData.m_shared.m_trailStartEffect = dildoTrail;
+        ItemDrop itemDrop = gameObject.GetComponent<ItemDrop>();
+        itemDrop.m_itemData.m_shared.m_hitEffect = dildoHit;
+        itemDrop.m_itemData.m_shared.m_blockEffect = dildoBlock;
+        itemDrop.m_itemData.m_shared.m_triggerEffect = dildoTrigger;
+        itemDrop.m_itemData.m_shared.m_trailStartEffect = dildoTrail;
         ItemManager.Instance.AddItem(item);
     }
 
     public static void AddRastaBow()
     {
         GameObject gameObject = magicBundle.LoadAsset<GameObject>("Rasta_Bow");
-        GameObject itemObject = gameObject;
-        bool fixReference = false;
-        CustomItem item = new CustomItem(itemObject, fixReference, new ItemConfig
+        CustomItem item = new CustomItem(gameObject, fixReference: false, new ItemConfig
         {
             Amount = 1,
             CraftingStation = "forge",
@@ -1467,10 +1423,10 @@ internal class WH_Items
                 }
             }
         });
-        ItemDrop component = gameObject.GetComponent<ItemDrop>();
-        component.m_itemData.m_shared.m_blockEffect = bowBlock;
-        component.m_itemData.m_shared.m_holdStartEffect = bowHold;
-        component.m_itemData.m_shared.m_triggerEffect = bowTrigger;
+        ItemDrop itemDrop = gameObject.GetComponent<ItemDrop>();
+        itemDrop.m_itemData.m_shared.m_blockEffect = bowBlock;
+        itemDrop.m_itemData.m_shared.m_holdStartEffect = bowHold;
+        itemDrop.m_itemData.m_shared.m_triggerEffect = bowTrigger;
         ItemManager.Instance.AddItem(item);
     }
 }
