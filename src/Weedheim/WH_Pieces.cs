@@ -798,9 +798,9 @@ namespace Weedheim;
               plant.m_needCultivatedGround = false;
             }
             
-            var whiteWidowDestruct = prefab.GetComponent<Destructible>();
-		    whiteWidowDestruct.m_destroyedEffect = breakPlant;
-		    whiteWidowDestruct.m_hitEffect = hitPlant;
+            var northernLightsDestruct = prefab.GetComponent<Destructible>();
+		    northernLightsDestruct.m_destroyedEffect = breakPlant;
+		    northernLightsDestruct.m_hitEffect = hitPlant;
             var piece = prefab.GetComponent<Piece>();
             piece.m_placeEffect = buildWand;
             if (MainConfig.needCultivated.Value == MainConfig.Toggle.On)
@@ -938,13 +938,13 @@ namespace Weedheim;
             }
             });
             mightyBongPiece.GetComponent<Piece>().m_placeEffect = buildWand;
-            var smelter = mightyBongPiece.GetComponent<WearNTear>();
-            smelter.m_destroyedEffect = breakGlass;
-            smelter.m_hitEffect = hitGlass;
-            var windmill = mightyBongPiece.GetComponent<Smelter>();
-            windmill.m_secPerProduct = 15;
-            windmill.m_oreAddedEffects = useBong;
-            windmill.m_produceEffects = smokableProduce;
+            var wearnTear = mightyBongPiece.GetComponent<WearNTear>();
+            wearnTear.m_destroyedEffect = breakGlass;
+            wearnTear.m_hitEffect = hitGlass;
+            var smelter = mightyBongPiece.GetComponent<Smelter>();
+            smelter.m_secPerProduct = 15;
+            smelter.m_oreAddedEffects = useBong;
+            smelter.m_produceEffects = smokableProduce;
             PieceManager.Instance.AddPiece(MightyBingItem);
 
         }
@@ -968,13 +968,13 @@ namespace Weedheim;
             }
             });
             mightyHookahPiece.GetComponent<Piece>().m_placeEffect = buildWand;
-            var smelter = mightyHookahPiece.GetComponent<WearNTear>();
-            smelter.m_destroyedEffect = hitMetal;
-            smelter.m_hitEffect = hitMetal;
-            var windmill = mightyHookahPiece.GetComponent<Smelter>();
-            windmill.m_secPerProduct = 15;
-            windmill.m_oreAddedEffects = useHookah;
-            windmill.m_produceEffects = smokableProduce;
+            var wearnTear = mightyHookahPiece.GetComponent<WearNTear>();
+            wearnTear.m_destroyedEffect = hitMetal;
+            wearnTear.m_hitEffect = hitMetal;
+            var smelter = mightyHookahPiece.GetComponent<Smelter>();
+            smelter.m_secPerProduct = 15;
+            smelter.m_oreAddedEffects = useHookah;
+            smelter.m_produceEffects = smokableProduce;
             PieceManager.Instance.AddPiece(MightyHookahItem);
 
 

@@ -36,7 +36,7 @@ namespace Weedheim
             // Hammer Build Noise
             var hammer = PrefabManager.Cache.GetPrefab<GameObject>("sfx_build_hammer_wood");
             // Wood break sound
-            var stoneCrumble = PrefabManager.Cache.GetPrefab<GameObject>("sfx_wood_break");
+            var woodBreak = PrefabManager.Cache.GetPrefab<GameObject>("sfx_wood_break");
             // Wood hit sound effect
             var woodhit = PrefabManager.Cache.GetPrefab<GameObject>("sfx_wood_hit");
             // Workbench Craft Start
@@ -53,7 +53,7 @@ namespace Weedheim
             breakWood = new EffectList
             {
                 m_effectPrefabs = new EffectList.EffectData[]{
-                    new EffectList.EffectData{m_prefab = stoneCrumble},
+                    new EffectList.EffectData{m_prefab = woodBreak},
                 }
             };
 
