@@ -822,29 +822,24 @@ internal class EffectPatches
                 {
                     if (__instance.GetSEMan().HaveStatusEffect("FlyagaricStatusEffect".GetStableHashCode()))
                     {
-                        float num = dt / MainConfig.flyagaricHealthRegenVal.Value; 
-                        ___m_foodRegenTimer += num - dt;
+                        ___m_foodRegenTimer += dt / MainConfig.flyagaricHealthRegenVal.Value - dt;
                     }
                     if (__instance.GetSEMan().HaveStatusEffect("LibertyStatusEffect".GetStableHashCode()))
                     {
-                        float num = dt / MainConfig.libertyHealthRegenVal.Value; 
-                        ___m_foodRegenTimer += num - dt;
+                        ___m_foodRegenTimer += dt / MainConfig.libertyHealthRegenVal.Value - dt;
                     }
                 }
                 if (__instance.GetSEMan().HaveStatusEffect("BrownieStatusEffect".GetStableHashCode()))
                 {
-                    float num = dt / MainConfig.brownieHealthRegenVal.Value; 
-                    ___m_foodRegenTimer += num - dt;
+                    ___m_foodRegenTimer += dt / MainConfig.brownieHealthRegenVal.Value - dt;
                 }
                 if (__instance.GetSEMan().HaveStatusEffect("WeedPieStatusEffect".GetStableHashCode()))
                 {
-                    float num = dt / MainConfig.weedPieHealthRegenVal.Value; 
-                    ___m_foodRegenTimer += num - dt;
+                    ___m_foodRegenTimer += dt / MainConfig.weedPieHealthRegenVal.Value - dt;
                 }
                 if (__instance.GetSEMan().HaveStatusEffect("SmoothieStatusEffect".GetStableHashCode()))
                 {
-                    float num = dt / MainConfig.weedSmoothieHealthRegenVal.Value; 
-                    ___m_foodRegenTimer += num - dt;
+                    ___m_foodRegenTimer += dt / MainConfig.weedSmoothieHealthRegenVal.Value - dt;
                 }
             }
         }

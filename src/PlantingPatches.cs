@@ -228,96 +228,86 @@ namespace Weedheim
                         //Badger
                         if (__instance.gameObject.name.Contains("Pickable_Honey_Badger"))
                         {
-                            float num = MainConfig.respawnTimeBadger.Value * (float)60;
-                            long @long = __instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L);
-                            System.DateTime placedTime = new System.DateTime(@long);
-                            string arg2 = FormatTimeString(num, placedTime);
-                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + arg2;
+                            float respawnSeconds = MainConfig.respawnTimeBadger.Value * 60f;
+                            System.DateTime placedTime = new System.DateTime(__instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L));
+                            string timeText = FormatTimeString(respawnSeconds, placedTime);
+                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + timeText;
                         }
                         //Kush
                         if (__instance.gameObject.name.Contains("Pickable_Purple_Kush"))
                         {
-                            float num = MainConfig.respawnTimeKush.Value * (float)60;
-                            long @long = __instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L);
-                            System.DateTime placedTime = new System.DateTime(@long);
-                            string arg2 = FormatTimeString(num, placedTime);
-                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + arg2;
+                            float respawnSeconds = MainConfig.respawnTimeKush.Value * 60f;
+                            System.DateTime placedTime = new System.DateTime(__instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L));
+                            string timeText = FormatTimeString(respawnSeconds, placedTime);
+                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + timeText;
                         }
                         //Mystic
                         if (__instance.gameObject.name.Contains("Pickable_Blue_Mystic"))
                         {
-                            float num = MainConfig.respawnTimeMystic.Value * (float)60;
-                            long @long = __instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L);
-                            System.DateTime placedTime = new System.DateTime(@long);
-                            string arg2 = FormatTimeString(num, placedTime);
-                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + arg2;
+                            float respawnSeconds = MainConfig.respawnTimeMystic.Value * 60f;
+                            System.DateTime placedTime = new System.DateTime(__instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L));
+                            string timeText = FormatTimeString(respawnSeconds, placedTime);
+                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + timeText;
                         }
                         //Cherry
                         if (__instance.gameObject.name.Contains("Pickable_Black_Cherry"))
                         {
-                            float num = MainConfig.respawnTimeCherry.Value * (float)60;
-                            long @long = __instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L);
-                            System.DateTime placedTime = new System.DateTime(@long);
-                            string arg2 = FormatTimeString(num, placedTime);
-                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + arg2;
+                            float respawnSeconds = MainConfig.respawnTimeCherry.Value * 60f;
+                            System.DateTime placedTime = new System.DateTime(__instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L));
+                            string timeText = FormatTimeString(respawnSeconds, placedTime);
+                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + timeText;
                         }
                         //White Widow
                         if (__instance.gameObject.name.Contains("Pickable_White_Widow"))
                         {
-                            float num = MainConfig.respawnTimeWidow.Value * (float)60;
-                            long @long = __instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L);
-                            System.DateTime placedTime = new System.DateTime(@long);
-                            string arg2 = FormatTimeString(num, placedTime);
-                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + arg2;
+                            float respawnSeconds = MainConfig.respawnTimeWidow.Value * 60f;
+                            System.DateTime placedTime = new System.DateTime(__instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L));
+                            string timeText = FormatTimeString(respawnSeconds, placedTime);
+                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + timeText;
                         }
                         //Burning_Desire
                         if (__instance.gameObject.name.Contains("Pickable_Burning_Desire"))
                         {
-                            float num = MainConfig.respawnTimeDesire.Value * (float)60;
-                            long @long = __instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L);
-                            System.DateTime placedTime = new System.DateTime(@long);
-                            string arg2 = FormatTimeString(num, placedTime);
-                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + arg2;
+                            float respawnSeconds = MainConfig.respawnTimeDesire.Value * 60f;
+                            System.DateTime placedTime = new System.DateTime(__instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L));
+                            string timeText = FormatTimeString(respawnSeconds, placedTime);
+                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + timeText;
                         }
 
                         //Northern_Lights
                         if (__instance.gameObject.name.Contains("Pickable_Northern_Lights"))
                         {
-                            float num = MainConfig.respawnTimeLights.Value * (float)60;
-                            long @long = __instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L);
-                            System.DateTime placedTime = new System.DateTime(@long);
-                            string arg2 = FormatTimeString(num, placedTime);
-                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + arg2;
+                            float respawnSeconds = MainConfig.respawnTimeLights.Value * 60f;
+                            System.DateTime placedTime = new System.DateTime(__instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L));
+                            string timeText = FormatTimeString(respawnSeconds, placedTime);
+                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + timeText;
                         }
 
                         //Durban_Poison
                         if (__instance.gameObject.name.Contains("Pickable_Durban_Poison"))
                         {
-                            float num = MainConfig.respawnTimePoison.Value * (float)60;
-                            long @long = __instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L);
-                            System.DateTime placedTime = new System.DateTime(@long);
-                            string arg2 = FormatTimeString(num, placedTime);
-                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + arg2;
+                            float respawnSeconds = MainConfig.respawnTimePoison.Value * 60f;
+                            System.DateTime placedTime = new System.DateTime(__instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L));
+                            string timeText = FormatTimeString(respawnSeconds, placedTime);
+                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + timeText;
                         }
 
                         //Flyagaric
                         if (__instance.gameObject.name.Contains("Pickable_Flyagaric"))
                         {
-                            float num = MainConfig.respawnTimeFlyagaric.Value * (float)60;
-                            long @long = __instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L);
-                            System.DateTime placedTime = new System.DateTime(@long);
-                            string arg2 = FormatTimeString(num, placedTime);
-                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + arg2;
+                            float respawnSeconds = MainConfig.respawnTimeFlyagaric.Value * 60f;
+                            System.DateTime placedTime = new System.DateTime(__instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L));
+                            string timeText = FormatTimeString(respawnSeconds, placedTime);
+                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + timeText;
                         }
 
                         //Libertys
                         if (__instance.gameObject.name.Contains("Pickable_LibertyCaps"))
                         {
-                            float num = MainConfig.respawnTimeLiberty.Value * (float)60;
-                            long @long = __instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L);
-                            System.DateTime placedTime = new System.DateTime(@long);
-                            string arg2 = FormatTimeString(num, placedTime);
-                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + arg2;
+                            float respawnSeconds = MainConfig.respawnTimeLiberty.Value * 60f;
+                            System.DateTime placedTime = new System.DateTime(__instance.m_nview.GetZDO().GetLong(ZDOVars.s_pickedTime, 0L));
+                            string timeText = FormatTimeString(respawnSeconds, placedTime);
+                            __result = Localization.instance.Localize(__instance.GetHoverName()) + "\n" + timeText;
                         }
                     }
                 }
@@ -338,12 +328,11 @@ namespace Weedheim
                         if (__instance.gameObject.name.Contains("sapling_blue_mystic") || __instance.gameObject.name.Contains("sapling_honey_badger") || __instance.gameObject.name.Contains("sapling_purple_kush") || __instance.gameObject.name.Contains("sapling_black_cherry") || __instance.gameObject.name.Contains("sapling_flyagaric") || __instance.gameObject.name.Contains("sapling_liberty_cap") || __instance.gameObject.name.Contains("sapling_white_widow") || __instance.gameObject.name.Contains("sapling_burning_desire") || __instance.gameObject.name.Contains("sapling_northern_lights") || __instance.gameObject.name.Contains("sapling_durban_poison"))
                         {
                             float growTime = __instance.GetGrowTime();
-                            long @long = __instance.m_nview.GetZDO().GetLong(ZDOVars.s_plantTime, ZNet.instance.GetTime().Ticks);
-                            System.DateTime placedTime = new System.DateTime(@long);
+                            System.DateTime placedTime = new System.DateTime(__instance.m_nview.GetZDO().GetLong(ZDOVars.s_plantTime, ZNet.instance.GetTime().Ticks));
 
 
-                            string arg2 = FormatTimeString(growTime, placedTime);
-                            __result = __result + "\n" + arg2;
+                            string timeText = FormatTimeString(growTime, placedTime);
+                            __result = __result + "\n" + timeText;
                         }
                     }
                 }
@@ -376,24 +365,24 @@ namespace Weedheim
 
             var timeRemaining = TimeSpan.FromSeconds(growthTime - timespan.TotalSeconds);
             // Calculate the remaining minutes and their share of the grow time
-            double midpointTime = (growthTime / 60) - timespan.TotalMinutes;
-            double midpointPercent = midpointTime / (growthTime / 60);
+            double minutesLeft = (growthTime / 60) - timespan.TotalMinutes;
+            double percentLeft = minutesLeft / (growthTime / 60);
             int progress = Math.Min((int)(timespan.TotalSeconds * 100 / growthTime), 100);
             // Define the color based on the progress
             var timeColor = "red";
-            if (midpointPercent < 0)
+            if (percentLeft < 0)
             {
                 timeColor = "#00FFFF";
             }
-            else if (midpointPercent < 0.25)
+            else if (percentLeft < 0.25)
             {
                 timeColor = "#32CD32";
             }
-            else if (midpointPercent < 0.5)
+            else if (percentLeft < 0.5)
             {
                 timeColor = "yellow";
             }
-            else if (midpointPercent < 0.75)
+            else if (percentLeft < 0.75)
             {
                 timeColor = "orange";
             }
@@ -407,7 +396,7 @@ namespace Weedheim
             else
                 stringRemaining = string.Format("{0:D2}s", timeRemaining.Seconds);
 
-            if (midpointTime < 0)
+            if (minutesLeft < 0)
             {
                 return "(<color=" + timeColor + ">Ready any second now</color>)";
             }

@@ -1148,15 +1148,15 @@ namespace Weedheim
                 {
                     if (__instance.GetSEMan().HaveStatusEffect("FlyagaricStatusEffect"))
                     {
-                        ___m_stamina = Mathf.Max(0.0f, __state + ((___m_stamina - __state) * (float)MainConfig.flyagaricStamRegenVal.Value));
+                        ___m_stamina = Mathf.Max(0.0f, __state + ((___m_stamina - __state) * MainConfig.flyagaricStamRegenVal.Value));
                     }
                     if (__instance.GetSEMan().HaveStatusEffect("LibertyStatusEffect"))
                     {
-                        ___m_stamina = Mathf.Max(0.0f, __state + ((___m_stamina - __state) * (float)MainConfig.libertyStamRegenVal.Value));
+                        ___m_stamina = Mathf.Max(0.0f, __state + ((___m_stamina - __state) * MainConfig.libertyStamRegenVal.Value));
                     }
                     if (__instance.GetSEMan().HaveStatusEffect("BrownieStatusEffect"))
                     {
-                        ___m_stamina = Mathf.Max(0.0f, __state + ((___m_stamina - __state) * (float)MainConfig.brownieStamRegenVal.Value));
+                        ___m_stamina = Mathf.Max(0.0f, __state + ((___m_stamina - __state) * MainConfig.brownieStamRegenVal.Value));
                     }
                 }
             }

@@ -49,11 +49,11 @@ namespace Weedheim
                     {
                         if (MainConfig.showPregnancy.Value && procreation != null)
                         {
-                            var DaysUntilPregnant = CharacterPregnancy.GetPregnancyDuration(__instance);
+                            var pregnancyDuration = CharacterPregnancy.GetPregnancyDuration(__instance);
                             var Pregnancy = CharacterPregnancy.GetPregnancy(__instance);
-                            if (Pregnancy != 0 && DaysUntilPregnant != 0)
+                            if (Pregnancy != 0 && pregnancyDuration != 0)
                             {
-                                var PregnancyPercentage = Math.Round(((ZNet.instance.GetTime() - new DateTime(Pregnancy)).TotalSeconds / DaysUntilPregnant) * 100, 0);
+                                var PregnancyPercentage = Math.Round(((ZNet.instance.GetTime() - new DateTime(Pregnancy)).TotalSeconds / pregnancyDuration) * 100, 0);
 
                                 if (MainConfig.showPregnancyProgress.Value)
                                     returnString += $"\n{String.Format("Is Pregnant ({0}%)", PregnancyPercentage)}";
