@@ -25,8 +25,7 @@ public class Terminal : MonoBehaviour
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void InputText()
     {
-        string text = m_input.text;
-        AddString(text);
+        AddString(m_input.text);
         AddString("Unknown command");
     }
 
@@ -238,11 +237,11 @@ public class Minimap : MonoBehaviour
     public void CreateMapNamePin(PinData pin, RectTransform parent)
     {
         pin.m_NamePinData ??= new PinNameData(pin);
-        GameObject name = new GameObject("PinName");
-        name.transform.SetParent(parent);
-        TMP_Text text = name.AddComponent<TextMeshProUGUI>();
+        GameObject nameObject = new GameObject("PinName");
+        nameObject.transform.SetParent(parent);
+        TMP_Text text = nameObject.AddComponent<TextMeshProUGUI>();
         text.text = Localization.instance.Localize(pin.m_name);
-        pin.m_NamePinData.PinNameGameObject = name;
+        pin.m_NamePinData.PinNameGameObject = nameObject;
         pin.m_NamePinData.PinNameText = text;
     }
 

@@ -115,7 +115,7 @@ namespace Weedheim.Tests
             }
             Smelter bong = ZNetScene.instance.GetPrefab("mighty_bong").GetComponent<Smelter>();
             Smelter dancer = ZNetScene.instance.GetPrefab("Astrid_Dancer").GetComponent<Smelter>();
-            Assert.Equal((1, 10f, maxCoins.Value, (float)coinTime.Value), (bong.m_maxOre, bong.m_secPerProduct, dancer.m_maxOre, dancer.m_secPerProduct));
+            Assert.Equal((1, 10f, maxCoins.Value, coinTime.Value), (bong.m_maxOre, bong.m_secPerProduct, dancer.m_maxOre, dancer.m_secPerProduct));
         }
 
         [Fact]

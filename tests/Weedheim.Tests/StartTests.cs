@@ -12,10 +12,10 @@ namespace Weedheim.Tests
         [Fact]
         public void TheStartedGameHoldsTheModsContent()
         {
-            GameObject brownie = ObjectDB.instance.GetItemPrefab("PottedKushSapling");
-            Assert.NotNull(brownie);
-            Assert.NotNull(ObjectDB.instance.GetRecipe(brownie.GetComponent<ItemDrop>().m_itemData));
-            Assert.Same(brownie, ZNetScene.instance.GetPrefab("PottedKushSapling"));
+            GameObject sapling = ObjectDB.instance.GetItemPrefab("PottedKushSapling");
+            Assert.NotNull(sapling);
+            Assert.NotNull(ObjectDB.instance.GetRecipe(sapling.GetComponent<ItemDrop>().m_itemData));
+            Assert.Same(sapling, ZNetScene.instance.GetPrefab("PottedKushSapling"));
 
             PieceTable wandTable = ZNetScene.instance.GetPrefab("_MagicWandPieceTable").GetComponent<PieceTable>();
             Assert.Contains(ZNetScene.instance.GetPrefab("Budmaster2000"), wandTable.m_pieces);

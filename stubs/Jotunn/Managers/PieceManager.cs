@@ -65,7 +65,7 @@ namespace Jotunn.Managers
             if (!PieceCategories.TryGetValue(name, out Piece.PieceCategory category)
                 && !Enum.TryParse(name, out category))
             {
-                int max = Enum.GetValues(typeof(Piece.PieceCategory)).Cast<int>().Where(v => v < 100).DefaultIfEmpty(0).Max();
+                int max = Enum.GetValues(typeof(Piece.PieceCategory)).Cast<int>().Where(v => v < (int)Piece.PieceCategory.All).DefaultIfEmpty(0).Max();
                 category = (Piece.PieceCategory)(max + 1 + PieceCategories.Count(p => !Enum.IsDefined(typeof(Piece.PieceCategory), p.Value)));
             }
             return PieceCategories[name] = category;
